@@ -1,0 +1,47 @@
+using System.Collections.Generic;
+using PelsaVik.Core.CommonTypes.Base;
+using System.Runtime.Serialization;
+
+namespace PelsaVik.Core.CommonTypes.PolySystem
+{
+    [System.Serializable()]
+    [DataContract]
+    [KnownType(typeof(PolyObject))]
+    public class FormSetupOption : PolyObject
+    {
+        public FormSetupOption():base()
+        {
+            Initialize();
+        }
+
+        /// <summary>
+        /// Read-only, so the parameterless constructor always leaves Option at its default value.
+        /// </summary>
+        private readonly FormSetupOptions _option;
+        public FormSetupOption(FormSetupOptions options)
+        {
+            _option = options;
+            Initialize();
+        }
+
+        private void Initialize()
+        {
+            GroupID = 0;
+            FutureRequestsOptions = null;
+            DraftRequestsOptions = null;
+        }
+
+        [DataMember]
+        public int GroupID { get; set; }
+        /// <summary>
+        /// A getter-only DataMember cannot be written back when deserialised, so Option arrives at
+        /// its default value.
+        /// </summary>
+        [DataMember]
+        public FormSetupOptions Option { get { return _option; } }
+        [DataMember]
+        public Dictionary<FS_FutureRequests, string> FutureRequestsOptions { get; set; }
+        [DataMember]
+        public Dictionary<FS_DraftRequests, string> DraftRequestsOptions { get; set; }    
+    }
+}
