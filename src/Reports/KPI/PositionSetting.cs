@@ -1,5 +1,4 @@
 using PelsaVik.Core.CommonTypes.Reports.Setup;
-using PelsaVik.Databases.DBPelsaVik;
 
 namespace PelsaVik.Reports.KPI
 {

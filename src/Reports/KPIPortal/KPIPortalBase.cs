@@ -4,10 +4,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using PelsaVik.Core.CommonTypes.Base;
 using PelsaVik.Core.CommonTypes.Common;
-using PelsaVik.Core.CommonTypes.DataAccess;
 using PelsaVik.Core.CommonTypes.Extentions;
-using PelsaVik.Core.CommonTypes.Tables;
-using PelsaVik.Core.CommonTypes.UtilityClasses;
 
 namespace PelsaVik.Reports.KPIPortal
 {

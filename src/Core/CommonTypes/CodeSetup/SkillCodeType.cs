@@ -2,7 +2,6 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
 {
     using Base;
     using Interfaces;
-    using PelsaVik.Core.CommonTypes.BusinessLayer.CodeOrderingAndSecurityItems;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -6,7 +6,6 @@ using System.Collections.Generic;
     using System.Linq;
     using System.Runtime.Serialization;
     using Base;
-    using BusinessLayer.CodeOrderingAndSecurityItems;
     using CustomAttributes;
     using Extentions;
     using Interfaces;

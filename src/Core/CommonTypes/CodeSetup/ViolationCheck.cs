@@ -8,6 +8,7 @@ using PelsaVik.Core.CommonTypes.Common;
 using PelsaVik.Core.CommonTypes.Extentions;
 using PelsaVik.Core.CommonTypes.Interfaces;
 using PelsaVik.Core.CommonTypes.Schedules;
+using PelsaVik.Core.CommonTypes.Properties;
 
 namespace PelsaVik.Core.CommonTypes.CodeSetup
 {
@@ -34,11 +35,11 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         public int ViolationID { get; set; }
 
         /// <summary>
-        /// Read only and taken from Code, so a serializer that needs a setter cannot fill it when
-        /// reading data back.
+        /// Read only and taken from Descriptor, where the constructor writes the formatted text,
+        /// so a serializer that needs a setter cannot fill it when reading data back.
         /// </summary>
         [DataMember]
-        public string ViolationDescriptor { get => Code; }
+        public string ViolationDescriptor { get => Descriptor; }
 
         [DataMember]
         public int StaffID { get; set; }
@@ -153,53 +154,53 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
                 {
                     case ViolationTypes.MaximumHrsForFTE:
                     case ViolationTypes.MaximumHrsForFTE1:
-                        return Properties.Resources.IDS_VIOLATION_DESC_FTEBETWEEN;
+                        return Resources.IDS_VIOLATION_DESC_FTEBETWEEN;
                     case ViolationTypes.WorkedTooMany:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MAXHRSPERPERIOD;
+                        return Resources.IDS_VIOLATION_DESC_MAXHRSPERPERIOD;
                     case ViolationTypes.TooManyShiftsInRow:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MAX;
+                        return Resources.IDS_VIOLATION_DESC_MAX;
                     case ViolationTypes.NighRotIntervalShort:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MINDAYSBENWNIGHT;
+                        return Resources.IDS_VIOLATION_DESC_MINDAYSBENWNIGHT;
                     case ViolationTypes.NotEnoughHrsAfterNight:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MIN;
+                        return Resources.IDS_VIOLATION_DESC_MIN;
                     case ViolationTypes.HoursBetweenShifts:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MINHRSBETWEENSHIFTS;
+                        return Resources.IDS_VIOLATION_DESC_MINHRSBETWEENSHIFTS;
                     case ViolationTypes.TooManyShortBreaks:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MAX;
+                        return Resources.IDS_VIOLATION_DESC_MAX;
                     case ViolationTypes.CodeTimesOverlap:
                         // Six values make one overlap text. Example: A, 08, 12, B, 11, 15 gives "A
                         // 08-12, B 11-15".
                         return "{0} {1}-{2}, {3} {4}-{5}";
                     case ViolationTypes.TooManyHrsInDay:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MAX;
+                        return Resources.IDS_VIOLATION_DESC_MAX;
                     case ViolationTypes.AccrualBalances:
-                        return Properties.Resources.IDS_VIOLATION_CODE_ACCRUALS;
+                        return Resources.IDS_VIOLATION_CODE_ACCRUALS;
                     case ViolationTypes.MinHrsWithOverTime:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MIN;
+                        return Resources.IDS_VIOLATION_DESC_MIN;
                     case ViolationTypes.HoursAndTimeConflict:
-                        return Properties.Resources.IDS_VIOLATION_DESC_BREAKS_MINUTES_EXCEPT;
+                        return Resources.IDS_VIOLATION_DESC_BREAKS_MINUTES_EXCEPT;
                     case ViolationTypes.MinimumNumberOfCodes:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MINIMUM_CODES;
+                        return Resources.IDS_VIOLATION_DESC_MINIMUM_CODES;
                     case ViolationTypes.SplitShift:
-                        return Properties.Resources.IDS_VIOLATION_DESC_SPLIT_SHIFT;
+                        return Resources.IDS_VIOLATION_DESC_SPLIT_SHIFT;
                     case ViolationTypes.RequiresHoursExcept:
-                        return Properties.Resources.IDS_VIOLATION_DESC_CODE;
+                        return Resources.IDS_VIOLATION_DESC_CODE;
                     case ViolationTypes.MinimumNumberOfHours:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MINIMUM_NUMBER_OF_HOURS;
+                        return Resources.IDS_VIOLATION_DESC_MINIMUM_NUMBER_OF_HOURS;
                     case ViolationTypes.MinimumCodesOnDoW:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MINIMUM_CODES_ON_DOW;
+                        return Resources.IDS_VIOLATION_DESC_MINIMUM_CODES_ON_DOW;
                     case ViolationTypes.UnderFTE:
-                        return Properties.Resources.IDS_VIOLATION_DESC_UNDER_FTE;
+                        return Resources.IDS_VIOLATION_DESC_UNDER_FTE;
                     case ViolationTypes.MissingAccruals:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MISSING_ACCRUALS;
+                        return Resources.IDS_VIOLATION_DESC_MISSING_ACCRUALS;
                     case ViolationTypes.MaximumHoursPerDayCodeTypes:
-                        return Properties.Resources.IDS_VIOLATION_DESC_MAX_HRS_DAY_CODE_TYPE;
+                        return Resources.IDS_VIOLATION_DESC_MAX_HRS_DAY_CODE_TYPE;
                     case ViolationTypes.CodesRequireNotes:
-                        return Properties.Resources.IDS_VIOLATION_DESC_CODES_REQUIRE_NOTES;
+                        return Resources.IDS_VIOLATION_DESC_CODES_REQUIRE_NOTES;
                     case ViolationTypes.PostExpiryRestriction:
-                        return Properties.Resources.IDS_VIOLATION_DESC_POST_EXPIRY_RESTRICTION;
+                        return Resources.IDS_VIOLATION_DESC_POST_EXPIRY_RESTRICTION;
                     case ViolationTypes.LimitCodes:
-                        return Properties.Resources.IDS_VIOLATION_DESC_LIMIT_CODES;
+                        return Resources.IDS_VIOLATION_DESC_LIMIT_CODES;
                     default:
                         return String.Empty;
                 }

@@ -1,67 +1,8 @@
 using System;
 using PelsaVik.Core.CommonTypes.CustomAttributes;
-using PelsaVik.Core.CommonTypes.Enums;
 
 namespace PelsaVik.Core.CommonTypes.Common
 {
-    #region - - - Enums - - -
-
-    /// <summary>
-    /// Bit flags that select which parts of a schedule to load. They can be combined with OR.
-    /// </summary>
-    [Serializable]
-    public enum ScheduleFillingEnum
-    {
-        NotFilled = 0x0, //not filled
-        BaseData = 0x1, //g_GF and scheduleHistory, prior node
-        ScheduleCodes = 0x2, //g_AC
-        Notes = 0x4, //g_DC
-        WorkSchedulesAdvices = 0x8, //g_MR
-        ScheduleReferences = 0x10, //g_MRXREF
-        RelatedRequests = 0x20, //g_AC for Requests
-    }
-
-    [Serializable]
-    public enum StaffFillingEnum
-    {
-        NotFilled = 0x0, //not filled
-        StaffFilter = 0x1, //filter staff list, field StaffFilterID is set
-        StaffBrief = 0x2, //brief staff info
-        StaffInfo = 0x4, //fill all staff information
-        StaffTransfers = 0x8, //фабрика GL_UnitPostCodes, staff transfers
-        StaffLinks = 0x10,//фабрика GL_StflUnitPosts, staff links
-        ConsecutiveScheduleCodesSetup = 0x20, //GL_StfConsecShift, ConsecutiveScheduleCodesSetup
-    }
-
-    [Serializable]
-    public enum SkeletonFillingEnum
-    {
-        NotFilled = 0x0, //not filled
-        BaseData = 0x1, //g_GF and skeleton, prior node
-        ScheduleCodes = 0x2, //g_GC
-        StaffNumbers = 0x8, //фабрика GL_StfCntSkl, staff numbers
-        MasterLoad = 0x10, //фабрика GL_HispSkltnLoads, master load
-    }
-
-    [Serializable]
-    public enum UnitFillingEnum
-    {
-        NotFilled = 0x0, //not filled
-        UnitsList = 0x1,
-        PositionsList = 0x2,
-        UnitsPositions = 0x4,
-        UnitsShifts = 0x8
-    }
-
-    [Serializable]
-    public enum RequestGenerateSettingsEnum
-    {
-        NotFilled = 0x0, //not filled
-        PotentialViolation = 0x1
-    }
-
-    #endregion
-
     /// <summary>
     /// Flag tests shared by the filling enums.
     /// </summary>

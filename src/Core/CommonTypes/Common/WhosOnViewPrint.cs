@@ -1,5 +1,6 @@
 using PelsaVik.Core.CommonTypes.Extentions;
 using PelsaVik.Core.CommonTypes.Properties;
+using PelsaVik.Core.CommonTypes.DWStaffing;
 using System.Collections.Generic;
 
 namespace PelsaVik.Core.CommonTypes.Common

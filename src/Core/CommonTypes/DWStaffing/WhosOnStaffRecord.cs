@@ -5,6 +5,7 @@ using PelsaVik.Core.CommonTypes.Staffs;
 using Employee = PelsaVik.Core.CommonTypes.Staffs.Staff;
 using Unit = PelsaVik.Core.CommonTypes.Hierarchy.Unit;
 using PelsaVik.Core.CommonTypes.Extentions;
+using PelsaVik.Core.CommonTypes.Common;
 
 namespace PelsaVik.Core.CommonTypes.DWStaffing {
     /// <summary>

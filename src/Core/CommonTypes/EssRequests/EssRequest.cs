@@ -2,7 +2,7 @@ using System;
 using System.Data.Linq;
 using System.Runtime.Serialization;
 using System.Security;
-using PelsaVik.Core.CommonTypes.Schedules.Schedule;
+using static PelsaVik.Core.CommonTypes.Schedules.Schedule;
 using PelsaVik.Core.CommonTypes.Base;
 using System.Collections.Generic;
 using PelsaVik.Core.CommonTypes.Interfaces;

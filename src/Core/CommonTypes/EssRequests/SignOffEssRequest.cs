@@ -114,5 +114,15 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             // Builds a new comparer on each call, for the given property name and direction.
             return new PropertyComparer<SignOffEssRequest>(propertyName, direction);
         }
+
+        /// <summary>
+        /// Orders sign-off requests by ID.
+        /// </summary>
+        public int Compare(SignOffEssRequest x, SignOffEssRequest y)
+        {
+            if (x == null) { throw new ArgumentNullException("x"); }
+            if (y == null) { throw new ArgumentNullException("y"); }
+            return x.ID.CompareTo(y.ID);
+        }
     }
 }

@@ -41,7 +41,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
                             // ToList takes a snapshot of the day's episodes, because the loop body
                             // adds to sa.WorkEpisodes and changing a list while enumerating it
                             // would throw.
-                            foreach (ScheduleSchedule.WorkEpisode workEpisode in sa.WorkEpisodes.Where(d => d.RostDate.Date == rostDate.Date && d.EpisodeType == ScheduleSchedule.WorkEpisode.EpisodeTypeEnum.Work && d.State == Base.PolyObject.ObjectState.Unchanged).ToList())
+                            foreach (ScheduleSchedule.WorkEpisode workEpisode in sa.WorkEpisodes.Where(d => d.RostDate.Date == rostDate.Date && d.EpisodeType == ScheduleSchedule.WorkEpisode.EpisodeTypeEnum.SchDay && d.State == Base.PolyObject.ObjectState.Unchanged).ToList())
                             {
                                 // Each unchanged work episode on an edited day is copied as an
                                 // added adjustment with a new negative ID; its notes are copied

@@ -52,7 +52,7 @@ namespace PelsaVik.Core.CommonTypes.Reports
             // reach this record; a null schedule stays null.
             if(check.Schedule.IsNotNull())
             {
-                Schedule = check.Schedule.Clone(true);
+                Schedule = check.Schedule.Clone<Schedule>(true);
             }
             else
             {

@@ -7,7 +7,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Collections.Concurrent;
-using PelsaVik.Core.CommonTypes.Schedules.Schedule;
+using static PelsaVik.Core.CommonTypes.Schedules.Schedule;
 using PelsaVik.Core.CommonTypes.CodeSetup;
 using PelsaVik.Core.CommonTypes.Hierarchy;
 
@@ -229,7 +229,7 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
                 var emptyWorkEpisodes = StaffList
                     .SelectMany(staff => new DateRange(BeginPeriod, 28).DatesList, (staff, date) => new { staff, date })
                     .Where(sd => !workEpisodes.Any(we => we.RostDate == sd.date && we.StaffID == sd.staff.ID))
-                    .Select(sd => new WorkEpisode(WorkEpisode.EpisodeTypeEnum.SchDay, sd.staff.ID, 0, sd.date))
+                    .Select(sd => new WorkEpisode(WorkEpisode.EpisodeTypeEnum.SchDay, sd.staff.ID, 0, sd.date, null, null))
                     .ToList();
                 if (emptyWorkEpisodes.Count > 0)
                 {

@@ -163,8 +163,8 @@ namespace PelsaVik.Core.CommonTypes.Staffing
             {
                 // Schedules are the only parts copied deeply, through Clone(true), so changes to
                 // them in the copy do not reach the source. A null list stays null.
-                status.UnitScheduleList = this.UnitScheduleList?.Select(s => s.Clone(true)).ToList();
-                status.StaffScheduleList = this.StaffScheduleList?.Select(s => s.Clone(true)).ToList();
+                status.UnitScheduleList = this.UnitScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
+                status.StaffScheduleList = this.StaffScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
                 // The lists from here on point to the same instances as the source. Adding to or
                 // changing them affects both objects.
                 status.DueDateReminder = this.DueDateReminder;

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using PelsaVik.Core.CommonTypes.Base;
 using PelsaVik.Core.CommonTypes.CodeSetup;
-using PelsaVik.Core.Enums;
 using static PelsaVik.Core.CommonTypes.Base.PolyObject;
-using static PelsaVik.Core.Enums.CommonEnums;
 
 namespace PelsaVik.Core.CommonTypes.Staffs {
 	/// <summary>

@@ -8,8 +8,6 @@ namespace PelsaVik.Core.CommonTypes.Tasks {
     using PelsaVik.Core.CommonTypes.CodeSetup;
     using PelsaVik.Core.CommonTypes.Interfaces;
     using PelsaVik.Core.CommonTypes.Schedules;
-    using PelsaVik.Core.CommonTypes.Schedules.Schedule;
-    using PelsaVik.Core.CommonTypes.Schedules.Schedule.WorkEpisode;
     using PelsaVik.Core.CommonTypes.Utils;
 
     [Serializable]

@@ -3,7 +3,7 @@ namespace PelsaVik.Core.CommonTypes.Tasks {
 
     using PelsaVik.Core.CommonTypes.Base;
     using PelsaVik.Core.CommonTypes.Interfaces;
-    using PelsaVik.Core.CommonTypes.Schedules.Schedule.WorkEpisode;
+    using static PelsaVik.Core.CommonTypes.Schedules.Schedule.WorkEpisode;
     using System;
     [Serializable]
     [DataContract]

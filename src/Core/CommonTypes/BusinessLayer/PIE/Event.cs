@@ -2,10 +2,7 @@ using PelsaVik.Core.CommonTypes.Common;
 using System;
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using PelsaVik.Core.CommonTypes.Common.RegEx;
-using PelsaVik.Core.CommonTypes.PayrollAhead;
 using PelsaVik.Core.CommonTypes.PIE;
-using PelsaVik.Core.CommonTypes.Common.ReportWriterObjects;
 
 namespace PelsaVik.Core.CommonTypes.BusinessLayer.PIE
 {

@@ -1,5 +1,5 @@
 using PelsaVik.Core.CommonTypes.Common;
-using PelsaVik.Core.CommonTypes.PolySystem.MemorizedReport;
+using static PelsaVik.Core.CommonTypes.PolySystem.MemorizedReport;
 using PelsaVik.Core.CommonTypes.Staffing;
 using System;
 using System.Collections.Generic;

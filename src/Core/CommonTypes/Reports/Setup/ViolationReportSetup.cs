@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using PelsaVik.Core.CommonTypes.CustomAttributes;
 using PelsaVik.Core.CommonTypes.Exceptions;
 using PelsaVik.Core.CommonTypes.Utils;
-using PelsaVik.Core.CommonTypes.General;
 using PelsaVik.Core.CommonTypes.Staffing;
 using PelsaVik.Core.CommonTypes.CodeSetup;
 using PelsaVik.Core.CommonTypes.Common;

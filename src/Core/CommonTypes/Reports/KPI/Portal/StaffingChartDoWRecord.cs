@@ -11,5 +11,10 @@ public class StaffingChartDoWRecord : StaffingChartRecord
     /// </summary>
     private static readonly DateTime _firstDoW = new DateTime(2019, 5, 5);
 
+    /// <summary>
+    /// The point is dated on that day of week in the anchor week.
+    /// </summary>
+    public StaffingChartDoWRecord(int legendID, string legendLabel, DayOfWeek doW, decimal value, decimal target, decimal ratio, int order) : base(legendID, legendLabel, _firstDoW.AddDays((int)doW), value, target, ratio, order) => DoW = doW;
+
     public DayOfWeek DoW { get; }
 }
