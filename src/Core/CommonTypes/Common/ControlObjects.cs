@@ -13,7 +13,7 @@ namespace PelsaVik.Core.CommonTypes.Common
         /// <summary>
         /// True only when every bit of the option is set in the requested mask. For example, mask
         /// 0x3 with option 0x2 gives true, and with option 0x4 gives false. Because of this, the
-        /// NotFilled option (0) always returns true.
+        /// None option (0) always returns true.
         /// </summary>
         public static bool IsNeedFill(ScheduleFillingEnum fillingEnum, ScheduleFillingEnum fillingOption)
         {

@@ -78,7 +78,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
             {
                 // ".NULL." is replaced before its shorter forms so that no stray dots are left
                 // behind.
-                string[] nullValues = new string[] { ".NULL.", "NULL", ".NULL", "NULL" };
+                string[] nullValues = new string[] { ".NULL.", ".NULL", "NULL.", "NULL" };
 
                 // Only the ends are trimmed; spaces inside the string are kept.
                 StringBuilder rowAssignString = new StringBuilder(input.Trim());
