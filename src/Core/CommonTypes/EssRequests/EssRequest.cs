@@ -285,8 +285,8 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             // A null source leaves every inherited field untouched.
             if (scheduleDay == null)
                 return;
-            // Both branches give scheduleDay.Code, so the copied code never depends on SCode.
-            Code = scheduleDay.SCode != null ? scheduleDay.Code : scheduleDay.Code;
+            // The code of the attached SCode wins, as in the WorkEpisode constructor.
+            Code = scheduleDay.SCode != null ? scheduleDay.SCode.Code : scheduleDay.Code;
             Descriptor = scheduleDay.Descriptor;
             ID = scheduleDay.ID;
             IsActive = scheduleDay.IsActive;

@@ -20,7 +20,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
         /// </summary>
         public static DateTime DayEnd(this DateTime date)
         {
-            return date.Date.AddDays(1).AddTicks(-1);
+            return date.Date.AddTicks(TimeSpan.TicksPerDay - 1);
         }
 
         /// <summary>

@@ -1602,6 +1602,9 @@ namespace PelsaVik.Core.CommonTypes.Schedules
 
                     if (SCode.IsNotNull())
                     {
+                        // The SCode setter skips a code with the same ID, so the shared code is
+                        // cleared first for the copy to take its own.
+                        retVal.SCode = null;
                         retVal.SCode = SCode.Clone<CodeSetup.ScheduleCode>(true);
                     }
 

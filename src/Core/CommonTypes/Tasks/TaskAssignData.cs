@@ -13,6 +13,13 @@ namespace PelsaVik.Core.CommonTypes.Tasks
         private readonly int _groupID;
         private readonly DateTime _selectedDate;
 
+        public TaskAssignData(int taskTypeID, int groupID, DateTime selectedDate)
+        {
+            _taskTypeID = taskTypeID;
+            _groupID = groupID;
+            _selectedDate = selectedDate;
+        }
+
         /// <summary>
         /// These values come from readonly fields, so they cannot change after construction, and a
         /// clone keeps the same task type, group and date.
