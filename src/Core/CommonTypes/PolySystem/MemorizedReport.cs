@@ -200,7 +200,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 						}
 					}
 				}
-				catch { }
+				catch { codes = null; }
 			}
 			return codes;
 		}
