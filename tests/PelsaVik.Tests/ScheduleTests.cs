@@ -125,8 +125,8 @@ namespace PelsaVik.Tests
         [Fact]
         public void B3_BinaryRoundTrip()
         {
-            var day = RoundTrip(new ScheduleDay(Day, Code(9, "D"), 5, 11, 9) { ID = 3, Descriptor = "d", RowNumber = RowNumber.SecondLine });
-            Assert.Equal((3, "d", Day, 5, 11, 9), (day.ID, day.Descriptor, day.RostDate, day.StaffID, day.ScheduleID, day.SCodeID.Value));
+            var day = RoundTrip(new ScheduleDay(Day, Code(9, "D"), 5, 11, 9) { ID = 3, Code = "D", Descriptor = "d", RowNumber = RowNumber.SecondLine });
+            Assert.Equal((3, "D", "d", Day, 5, 11, 9), (day.ID, day.Code, day.Descriptor, day.RostDate, day.StaffID, day.ScheduleID, day.SCodeID.Value));
             Assert.Equal(RowNumber.SecondLine, day.RowNumber);
             Assert.Equal("16:00", day.SCode.TimeEnd);
 
@@ -140,7 +140,7 @@ namespace PelsaVik.Tests
 
             var request = new EssRequest(episode) { ID = 8, Note = "n", Status = ESSStatus.Hold, NStage = Stage.Late, RowVersion = new System.Data.Linq.Binary(new byte[] { 1, 2 }), ReplacedWorkEpisode = episode };
             var requestBack = RoundTrip(request);
-            Assert.Equal((8, "n", ESSStatus.Hold, Stage.Late, 2), (requestBack.ID, requestBack.Note, requestBack.Status, requestBack.NStage, requestBack.GroupID));
+            Assert.Equal((8, "E", "n", ESSStatus.Hold, Stage.Late, 2), (requestBack.ID, requestBack.Code, requestBack.Note, requestBack.Status, requestBack.NStage, requestBack.GroupID));
             Assert.Equal(new byte[] { 1, 2 }, requestBack.RowVersion.ToArray());
             Assert.Equal("E", requestBack.ReplacedWorkEpisode.Code);
         }

@@ -120,6 +120,7 @@ namespace PelsaVik.Core.CommonTypes.Base
 
             // Keys and types must match those written by GetObjectData.
             _id          = (int)info.GetValue("_id", typeof(int));
+            _code        = (string)info.GetValue("_code", typeof(string));
             _descriptor = (string)info.GetValue("_descriptor", typeof(string));
             _isActive    = (bool)info.GetValue("_isActive", typeof(bool));
 
@@ -139,6 +140,7 @@ namespace PelsaVik.Core.CommonTypes.Base
 
             // The keys written here are the ones the deserializing constructor reads back.
             info.AddValue("_id", _id);
+            info.AddValue("_code", _code);
             info.AddValue("_descriptor", _descriptor);
             info.AddValue("_isActive", _isActive);
 
