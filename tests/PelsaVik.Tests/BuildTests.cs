@@ -101,6 +101,7 @@ namespace PelsaVik.Tests
             // The duration uses the unrounded bounds given at construction: 22:00 to 06:00.
             Assert.Equal(TimeSpan.FromHours(2), new DateTimeRange(day.AddHours(4), day.AddHours(6)).IntersectDuration(new DateRange(day, day.AddHours(10))));
             Assert.Null(night.IntersectDuration(new DateRange(day.AddDays(3), day.AddDays(4))));
+            Assert.Equal(TimeSpan.FromHours(8), night.IntersectDuration(new DateRange(day, day.AddDays(2))));
 
             Assert.True(night == new DateTimeRange(day, day.AddDays(1)));
             Assert.NotEqual(night, new DateTimeRange(day, day));

@@ -159,7 +159,7 @@ namespace PelsaVik.Tests
         [Fact]
         public void D5_SavedReportProperties()
         {
-            var report = new MemorizedReport { ReportID = MemorisedSettings.ReportType.VIOLTN };
+            var report = new MemorizedReport { ReportID = MemorisedSettings.ReportType.VIOLTN, ReportName = "Violations" };
             Assert.Equal("REPORT.VIOLTN", report.ProAct8ReportString);
             Assert.Equal(string.Empty, new MemorizedReport().ProAct8ReportString);
             Assert.Equal(string.Empty, report.GetProperty("RPTNAME"));
@@ -184,6 +184,10 @@ namespace PelsaVik.Tests
             Assert.Equal(0, report.Remove(""));
             Assert.Equal(0, new MemorizedReport().Remove("x"));
             Assert.True(report.IsObjectValid(out _));
+            // The derived class's own properties are validated too.
+            report.ReportName = "";
+            Assert.False(report.IsObjectValid(out var message));
+            Assert.Equal("IDS_ReportName_Not_Be_Empty", message);
         }
 
         [Fact]
@@ -380,11 +384,11 @@ namespace PelsaVik.Tests
             var copy = (MemorizedView)view.Copy();
             Assert.NotEqual(view.ID, copy.ID);
             Assert.Equal(copy.ID, copy.MemorizedTracks[0].ViewID);
-            var trackCopy = (MemorizedTrack)view.MemorizedTracks[0].Copy();
-            Assert.NotEqual(view.MemorizedTracks[0].ID, trackCopy.ID);
-            Assert.NotEqual(view.MemorizedTracks[0].TrackDBList[0].ID, trackCopy.TrackDBList[0].ID);
-            var layoutCopy = (SnapshotLayout)view.SnapshotLayout.Copy();
-            Assert.NotEqual(view.SnapshotLayout.Rows[0].ID, layoutCopy.Rows[0].ID);
+            // The layout, its rows, the tracks and their track databases get new IDs too.
+            Assert.NotEqual(view.SnapshotLayout.ID, copy.SnapshotLayout.ID);
+            Assert.NotEqual(view.SnapshotLayout.Rows[0].ID, copy.SnapshotLayout.Rows[0].ID);
+            Assert.NotEqual(view.MemorizedTracks[0].ID, copy.MemorizedTracks[0].ID);
+            Assert.NotEqual(view.MemorizedTracks[0].TrackDBList[0].ID, copy.MemorizedTracks[0].TrackDBList[0].ID);
 
             var track = new Track();
             track.AddSnapshot(new Snapshot());
@@ -447,7 +451,7 @@ namespace PelsaVik.Tests
             Assert.Equal(MemorisedSettings.ReportType.DUEDATE, new SDB4ReportSetup(1, null, false, "").ReportID);
             Assert.Equal(MemorisedSettings.ReportType.WRKSHEET, new AssigmentSheetReportSetup(1, null, false, "").ReportID);
             Assert.Equal(MemorisedSettings.ReportType.AUTOMATICRECODINGSETUP, new AutomaticRecodingSetup().ReportID);
-            Assert.Equal(MemorisedSettings.ReportType.CLNOTETYPES, new TeamRolesListReportSetup(1, null, false, "").ReportID);
+            Assert.Equal(MemorisedSettings.ReportType.TEAMROLES, new TeamRolesListReportSetup(1, null, false, "").ReportID);
             Assert.Equal(MemorisedSettings.ReportType.SCHEDULES, new RosterReportSetup(MemorisedSettings.ReportType.SCHEDULES, 1, 2, true, "r").ReportID);
             var mine = new MyRequestsSetup(MemorisedSettings.ReportType.MYREQUESTS, 5, Day, 3);
             Assert.Equal((MemorisedSettings.ReportType.MYREQUESTS, 5, Day, 3, 0), (mine.ReportID, mine.StaffID, mine.BeginPeriod, mine.HomeGroupID, mine.Culture));

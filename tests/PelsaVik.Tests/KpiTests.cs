@@ -173,16 +173,18 @@ namespace PelsaVik.Tests
             Assert.True(trends.State.HasFlag(ObjectState.Modified));
             Assert.All(trends.TrendColumns, c => Assert.Equal(ObjectState.Added, c.State));
 
+            // The replacement takes the changed column's place, so a later add keeps the order.
             trends.ChangeColumn(1, KPIStaffingTrendColumnType.HoursUoS);
-            Assert.Equal(new[] { KPIStaffingTrendColumnType.FTEs, KPIStaffingTrendColumnType.SkillMix, KPIStaffingTrendColumnType.HoursUoS }, trends.TrendColumns.Select(c => c.ColumnType).ToArray());
-            Assert.Equal(new[] { 0, 2, 1 }, trends.TrendColumns.Select(c => c.Ordering));
+            Assert.Equal(3, trends.AddColumn(new KPIStaffingTrendColumnEmploymentStatus()));
+            Assert.Equal(new[] { KPIStaffingTrendColumnType.FTEs, KPIStaffingTrendColumnType.HoursUoS, KPIStaffingTrendColumnType.SkillMix, KPIStaffingTrendColumnType.EmploymentStatus }, trends.TrendColumns.Select(c => c.ColumnType).ToArray());
+            Assert.Equal(new[] { 0, 1, 2, 3 }, trends.TrendColumns.Select(c => c.Ordering));
             trends.ChangeColumn(7, KPIStaffingTrendColumnType.Shift);
             trends.ChangeColumn(0, KPIStaffingTrendColumnType.NotSet);
-            Assert.Equal(2, trends.TrendColumns.Count);
+            Assert.Equal(3, trends.TrendColumns.Count);
 
             Assert.True(trends.DeleteColumn(2));
             Assert.False(trends.DeleteColumn(2));
-            Assert.Equal(new[] { 0 }, trends.TrendColumns.Select(c => c.Ordering));
+            Assert.Equal(new[] { 0, 1 }, trends.TrendColumns.Select(c => c.Ordering));
             Assert.False(new KPIStaffingTrends().DeleteColumn(0));
         }
 
@@ -391,6 +393,7 @@ namespace PelsaVik.Tests
             Assert.Equal((7, "D", "W1", CheckPriority.Warning, ViolationTypes.WorkedTooMany), (row.StaffID, row.ShiftCode, row.UnitCode, row.Priority, row.Type));
             Assert.Equal(check.ViolationDescriptor, row.ViolationDescriptor);
             Assert.Equal(check.Code, row.Code);
+            Assert.Equal((int)ViolationTypes.WorkedTooMany, row.ID);
             Assert.NotSame(schedule, row.Schedule);
             Assert.NotSame(schedule.WorkEpisodes[0], row.Schedule.WorkEpisodes[0]);
             Assert.Equal(string.Empty, row.ViolatingShiftCodes);

@@ -62,8 +62,9 @@ namespace PelsaVik.Tests
             Assert.Equal(1, deep.WorkEpisodes[0].ID);
             Assert.Same(schedule.WorkEpisodes, schedule.Clone<Schedule>(false).WorkEpisodes);
 
+            schedule.RosterRoleID = 3;
             var ex = new ScheduleEx(schedule, 12, SelectionType.ByGroup);
-            Assert.Equal((7, 2, 12), (ex.ID, ex.GroupID, ex.Grpunitpk));
+            Assert.Equal((7, 2, 12, 3), (ex.ID, ex.GroupID, ex.Grpunitpk, ex.RosterRoleID.Value));
             Assert.Equal(0, new ScheduleEx(null, SelectionType.ByGroup).Grpunitpk);
         }
 
@@ -106,6 +107,16 @@ namespace PelsaVik.Tests
             Assert.Null(edited.IsNoteOnlyChanged);
             edited.Notes[0].Descriptor = "changed";
             Assert.True(edited.IsNoteOnlyChanged);
+            edited.GroupID = 22;
+            Assert.False(edited.IsNoteOnlyChanged);
+
+            // An identity-field change is tracked and tracking goes on after it.
+            var loaded = new WorkEpisode(WorkEpisode.EpisodeTypeEnum.Adjustment);
+            loaded.SetCode(code);
+            Assert.False(loaded.IsNoteOnlyChanged);
+            loaded = new WorkEpisode(WorkEpisode.EpisodeTypeEnum.Adjustment) { UnitID = 2 };
+            loaded.Hours = 5m;
+            Assert.False(loaded.IsNoteOnlyChanged);
         }
 
         [Fact]
@@ -120,6 +131,16 @@ namespace PelsaVik.Tests
             Assert.Equal(9, copy.SCode.ID);
             Assert.Equal(WorkEpisode.TimesheetChangedProperty.Hours, copy.ChangedProperties);
             Assert.Same(code, episode.Clone<WorkEpisode>(false).SCode);
+
+            // The copy tracks its own note edits and leaves the original's flag as it was.
+            var loaded = new WorkEpisode(WorkEpisode.EpisodeTypeEnum.Adjustment, new List<AdjustmentNote> { new AdjustmentNote { ID = 5, NoteTypeID = 1 } });
+            var loadedCopy = loaded.Clone<WorkEpisode>(true);
+            loadedCopy.Notes[0].Descriptor = "changed";
+            Assert.True(loadedCopy.IsNoteOnlyChanged);
+            Assert.Null(loaded.IsNoteOnlyChanged);
+            loadedCopy.GroupID = 3;
+            Assert.False(loadedCopy.IsNoteOnlyChanged);
+            Assert.Null(loaded.IsNoteOnlyChanged);
         }
 
         [Fact]
@@ -130,11 +151,12 @@ namespace PelsaVik.Tests
             Assert.Equal(RowNumber.SecondLine, day.RowNumber);
             Assert.Equal("16:00", day.SCode.TimeEnd);
 
-            var episode = new WorkEpisode(WorkEpisode.EpisodeTypeEnum.Adjustment, 5, 11, Day, null, null) { Code = "E", TimeStart = "09:00", Hours = 3m, GroupID = 2, WorkPaid = "WP" };
+            var episode = new WorkEpisode(WorkEpisode.EpisodeTypeEnum.Adjustment, 5, 11, Day, null, null) { Code = "E", TimeStart = "09:00", Hours = 3m, GroupID = 2, WorkPaid = "WP", RecodeRuleID = 4 };
             episode.AddNote(Note(1, 2, "note"));
             var episodeBack = RoundTrip(episode);
             Assert.Equal(("E", "09:00", 3m, 2, "WP"), (episodeBack.Code, episodeBack.TimeStart, episodeBack.Hours, episodeBack.GroupID, episodeBack.WorkPaid));
             Assert.Equal("note", Assert.Single(episodeBack.Notes).Descriptor);
+            Assert.Equal(4, episodeBack.RecodeRuleID);
             Assert.Null(episodeBack.SCode);
             Assert.Equal(episode.IsNoteOnlyChanged, episodeBack.IsNoteOnlyChanged);
 
@@ -303,20 +325,25 @@ namespace PelsaVik.Tests
         [Fact]
         public void B12_SignOffRows()
         {
-            var request = new EssRequest { ID = 6, Code = "LV", StaffID = 5, Note = "n", GroupID = 3, Status = ESSStatus.Add };
+            var request = new EssRequest { ID = 6, Code = "LV", StaffID = 5, Note = "n", GroupID = 3, Status = ESSStatus.Add, NStage = Stage.Late, ScheduleID = 101 };
             var row = new EssWorkEpisode(request);
             Assert.Equal((6, "LV", 5, "n", 3, ESSStatus.Add), (row.ID, row.Code, row.StaffID, row.Note, row.GroupID, row.Status));
             Assert.Equal(string.Empty, row.NoteDescription);
 
             var signOff = new SignOffEssRequest(request) { NoteDescription = "a" + Environment.NewLine + "b" };
             Assert.Equal("a>>b", signOff.NoteDescription);
-            Assert.Equal(6, signOff.ID);
+            Assert.Equal((6, Stage.Late, 101), (signOff.ID, signOff.NStage, signOff.ScheduleID));
             var others = new List<SignOffEssRequest> { new SignOffEssRequest { ID = 9, StaffName = "A" }, signOff, new SignOffEssRequest { ID = 1, StaffName = "C" } };
             others.Sort(signOff);
             Assert.Equal(new[] { 1, 6, 9 }, others.Select(o => o.ID));
             others.Sort(signOff.GetComparer("StaffName", ListSortDirection.Descending));
             Assert.Equal(new[] { 1, 9, 6 }, others.Select(o => o.ID));
             Assert.Throws<ArgumentNullException>(() => signOff.Compare(null, signOff));
+
+            // SCode is redeclared here as a string; the sort takes that declaration.
+            var coded = new SortedBindingList<SignOffEssRequest>(new[] { "N", "D", "E" }.Select(c => new SignOffEssRequest { SCode = c }).ToList());
+            coded.Sort("SCode", ListSortDirection.Ascending);
+            Assert.Equal(new[] { "D", "E", "N" }, coded.Select(o => o.SCode));
         }
 
         [Fact]

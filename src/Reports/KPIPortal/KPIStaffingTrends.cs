@@ -122,7 +122,8 @@ namespace PelsaVik.Reports.KPIPortal
             if (!this._trendColumns.IsNullOrEmpty())
             {
                 // Every column with this ordering is removed, duplicates included, before one
-                // replacement is added.
+                // replacement takes the first one's place.
+                var index = this._trendColumns.FindIndex(s => s.Ordering == order);
                 var removedCount = this._trendColumns.RemoveAll(s => s.Ordering == order);
                 if (removedCount > 0)
                 {
@@ -132,8 +133,7 @@ namespace PelsaVik.Reports.KPIPortal
                     switch (type)
                     {
                         case KPIStaffingTrendColumnType.SkillMix:
-                            // The replacement keeps the old ordering but is appended at the end of
-                            // the list; no renumbering happens here.
+                            // The replacement keeps the old ordering; no renumbering happens here.
                             column = new KPIStaffingTrendColumnSkillMix { Ordering = order };
                             break;
 
@@ -159,7 +159,7 @@ namespace PelsaVik.Reports.KPIPortal
                         // The replacement starts from constructor defaults; label, legends and
                         // type-specific settings of the removed column are not carried over.
                         column.State = PolyObject.ObjectState.Added;
-                        this._trendColumns.Add(column);
+                        this._trendColumns.Insert(index, column);
                         this.State |= PolyObject.ObjectState.Modified;
                     }
                 }

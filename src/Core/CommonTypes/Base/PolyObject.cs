@@ -371,9 +371,9 @@ namespace PelsaVik.Core.CommonTypes.Base
 
             if (validationObject != null)
             {
-                // Properties are taken from the static type T, not GetType(), so string properties
-                // declared only on a more derived class than T are not validated.
-                var allStringProperties = from prop in typeof (T).GetProperties()
+                // Properties are taken from the object's own type, so a derived class's string
+                // properties are validated too.
+                var allStringProperties = from prop in validationObject.GetType().GetProperties()
                                           where prop.PropertyType == typeof (System.String) && prop.CanRead
                                           select prop;
 

@@ -25,7 +25,11 @@ namespace PelsaVik.Core.CommonTypes.Base
         /// <param name="direction"><see cref="ListSortDirection"/>.</param>
         public PropertyComparer(string propertyName, ListSortDirection direction)
         {
-            _property = typeof(T).GetProperty(propertyName);
+            // The declaration nearest to T wins over one that it hides with 'new'.
+            for (Type type = typeof(T); _property == null && type != null; type = type.BaseType)
+            {
+                _property = type.GetProperty(propertyName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+            }
             if (_property == null)
             {
                 throw new ArgumentException(propertyName, "propertyName");

@@ -44,8 +44,8 @@ namespace PelsaVik.Core.CommonTypes.Common {
             _start = start != default(DateTime) ? start : throw new ArgumentException("start");
             _end = end != default(DateTime) ? end : throw new ArgumentException("end");
 
-            // The initial values are taken before the midnight roll and day rounding, so they are
-            // never adjusted.
+            // The initial values are taken before day rounding, which never adjusts them; the
+            // midnight roll below moves the initial end too.
             _startInitial = start != default(DateTime) ? start : throw new ArgumentException("start");
             _endInitial = end != default(DateTime) ? end : throw new ArgumentException("end");
 
@@ -58,6 +58,7 @@ namespace PelsaVik.Core.CommonTypes.Common {
                 // Example: start 22:00 and end 06:00 on the same date give an end of 06:00 the
                 // next day.
                 _end = _end.AddDays(1);
+                _endInitial = _endInitial.AddDays(1);
             }
 
             // Rounding widens the range to whole days, so the stored bounds cover the full start

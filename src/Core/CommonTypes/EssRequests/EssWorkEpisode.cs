@@ -42,6 +42,10 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
                 SignDate = ess.SignDate;
                 RecordType = ess.RecordType;
                 Source = ess.Source;
+                NStage = ess.NStage;
+                ScheduleID = ess.ScheduleID;
+                RowVersion = ess.RowVersion;
+                ReplacedWorkEpisode = ess.ReplacedWorkEpisode;
             }
             // Runs after the copy and touches only the fields declared here, so the copied values
             // stay intact.

@@ -97,13 +97,13 @@ namespace PelsaVik.Core.CommonTypes.PhotoBoard {
     }
 
     public override object Copy() {
-      // Same as Clone apart from this first step. Tracks and contexts are still duplicated with
-      // Clone.
+      // Same steps as Clone, but the layout and tracks are duplicated with Copy; contexts, which
+      // have no Copy, with Clone.
       var memorizedView = this.MemberwiseClone<MemorizedView>();
-      memorizedView.SnapshotLayout = (SnapshotLayout)SnapshotLayout.Clone();
+      memorizedView.SnapshotLayout = (SnapshotLayout)SnapshotLayout.Copy();
       memorizedView.ClearList();
       foreach(var f in _memorizedTracks) {
-        memorizedView.AddMemorizedTrack((MemorizedTrack)f.Clone());
+        memorizedView.AddMemorizedTrack((MemorizedTrack)f.Copy());
       }
       foreach(var item in DatabaseContexts) {
         memorizedView.SetDatabaseContexts((DatabaseContextIndexed)item.Clone());

@@ -24,6 +24,7 @@ namespace PelsaVik.Core.CommonTypes.Reports
 		{
 			// A null check is rejected at once, before any field is copied.
 			if(check == null) throw new ArgumentNullException("check");
+			ID = check.ID;
 			Code = check.Code;
 			AdjustmentID = check.AdjustmentID;
 			Date = check.Date;

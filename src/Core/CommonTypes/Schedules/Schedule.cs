@@ -842,6 +842,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 ChangedProperties = (TimesheetChangedProperty)info.GetValue("ChangedProperties", typeof(TimesheetChangedProperty));
                 PostApprovalChangedProperties = (PostApprovalChangedProperty)info.GetValue("PostApprovalChangedProperties", typeof(PostApprovalChangedProperty));
                 RosterRoleID = (int?)info.GetValue("RosterRoleID", typeof(int?));
+                RecodeRuleID = (int?)info.GetValue("RecodeRuleID", typeof(int?));
             }
 
             [System.Security.SecurityCritical]
@@ -875,6 +876,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 info.AddValue("ChangedProperties", ChangedProperties);
                 info.AddValue("PostApprovalChangedProperties", PostApprovalChangedProperties);
                 info.AddValue("RosterRoleID", RosterRoleID);
+                info.AddValue("RecodeRuleID", RecodeRuleID);
 
                 base.GetObjectData(info, context);
             }
@@ -906,16 +908,8 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 _hirestatID = null;
                 _workPaid = string.Empty;
                 _sentToBoss = BossMessage.NotSent;
-                // A lambda is added on each call, so calling Initialize twice attaches two
-                // handlers. The handler sets _isInitialize to true before resetting, and
-                // ResetNoteOnlyChanged does nothing while _isInitialize is true. As a result, an
-                // identity-field change stops change tracking until RebindNoteChangedEvent runs
-                // again.
-                NotNotePropertyChanged += e =>
-                {
-                    _isInitialize = true;
-                    ResetNoteOnlyChanged();
-                };
+                // An identity-field change is a non-note change.
+                NotNotePropertyChanged += NotNoteChanged;
 
                 _isNoteOnlyChanged = null;
                 AncestorID = 0;
@@ -1470,6 +1464,11 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 }
             }
 
+            private void NotNoteChanged(object e)
+            {
+                ResetNoteOnlyChanged();
+            }
+
             /// <summary>
             /// Any non-note change makes the flag false, even if it was true before.
             /// </summary>
@@ -1598,6 +1597,8 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                         // Assigned through the private setter, which replaces the copy's list
                         // rather than adding to it.
                         retVal.Notes = Notes.Select(s => s.Clone<AdjustmentNote>(isCopyDeep)).ToList();
+                        // The cloned notes carry this episode's handler; the copy binds its own below.
+                        retVal._notes.ForEach(n => n.PropertyChanged -= NoteChanged);
                     }
 
                     if (SCode.IsNotNull())
@@ -1608,15 +1609,10 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                         retVal.SCode = SCode.Clone<CodeSetup.ScheduleCode>(true);
                     }
 
-                    // This handler captures the source episode: it sets the source's
-                    // _isInitialize, not the copy's, so a change on the copy turns off tracking on
-                    // the original. The original's RebindNoteChangedEvent then turns it back on.
-                    retVal.NotNotePropertyChanged += e =>
-                    {
-                        _isInitialize = true;
-                        retVal.ResetNoteOnlyChanged();
-                    };
-                    RebindNoteChangedEvent();
+                    // The copy tracks its own changes, not this episode's.
+                    retVal.NotNotePropertyChanged -= NotNoteChanged;
+                    retVal.NotNotePropertyChanged += retVal.NotNoteChanged;
+                    retVal.RebindNoteChangedEvent();
                 }
 
                 return retVal as T;

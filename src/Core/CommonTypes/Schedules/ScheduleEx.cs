@@ -45,6 +45,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 MultiHistID = sched.MultiHistID;
                 PeriodBeg = sched.PeriodBeg;
                 PositionID = sched.PositionID;
+                RosterRoleID = sched.RosterRoleID;
                 RowNum = sched.RowNum;
                 SchedGroup = sched.SchedGroup;
                 SchedPosition = sched.SchedPosition;

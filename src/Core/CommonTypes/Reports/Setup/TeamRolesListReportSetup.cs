@@ -10,9 +10,9 @@ namespace PelsaVik.Core.CommonTypes.Reports.Setup
     public class TeamRolesListReportSetup : MemorisedSettings
     {
         /// <summary>
-        /// Stored under ReportType.CLNOTETYPES, the same type as the note type list setup.
+        /// Stored under ReportType.TEAMROLES.
         /// </summary>
-        public TeamRolesListReportSetup(int culture, int? ownerUserID, bool isPublish, string proAct8ReportName) : base(ReportType.CLNOTETYPES, culture, ownerUserID, isPublish, proAct8ReportName)
+        public TeamRolesListReportSetup(int culture, int? ownerUserID, bool isPublish, string proAct8ReportName) : base(ReportType.TEAMROLES, culture, ownerUserID, isPublish, proAct8ReportName)
         {
         }
 
