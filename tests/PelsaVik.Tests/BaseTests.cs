@@ -69,7 +69,7 @@ namespace PelsaVik.Tests
             Assert.True(a.Equals(a, b));
             Assert.False(a.Equals(unsaved, unsaved));
             Assert.False(a.Equals(a, null));
-            Assert.Equal(a.GetHashCode(a), a.GetHashCode(new Unit { ID = 9 }));
+            Assert.Equal(a.GetHashCode(new Schedule { ID = 3, StaffID = 1 }), a.GetHashCode(new Schedule { ID = 3, StaffID = 2 }));
             Assert.Throws<ArgumentNullException>(() => a.GetHashCode(null));
         }
 
@@ -81,7 +81,9 @@ namespace PelsaVik.Tests
             unit.SetProperty("Missing", "x");
             Assert.Equal("12", unit.GetProperty("Census"));
             Assert.Null(unit.GetProperty("census"));
-            Assert.Throws<ArgumentException>(() => unit.SetProperty("Decimals", "2"));
+            unit.SetProperty("Decimals", "2");
+            unit.SetProperty("ID", "4");
+            Assert.Equal((2, 4), (unit.Decimals, unit.ID));
             Assert.Contains(unit.Properties(), p => p.Name == "Census");
             Assert.Contains("Property type: String. Property name: Census. Property value: 12", unit.AssemblyPropertiesString());
 
@@ -108,6 +110,9 @@ namespace PelsaVik.Tests
 #pragma warning restore CS0618
             Assert.Equal(4, copy.ID);
             Assert.Same(staff.PrimaryHiredCode, copy.PrimaryHiredCode);
+
+            var schedule = new Schedule { SchedGroup = new ScheduleGroup { Unit = new Unit { ID = 3 } } };
+            Assert.NotSame(schedule.SchedGroup.Unit, schedule.Clone<Schedule>(true).SchedGroup.Unit);
         }
 
         [Fact]
@@ -140,6 +145,13 @@ namespace PelsaVik.Tests
             Assert.Equal(@"^.{0,3}$", PolyObject.GetLengthPattern<Staff>("Hierarchy"));
             Assert.Equal("^[0-9]$", PolyObject.GetAllowCharsPattern<Staff>("Hierarchy"));
             Assert.Equal(string.Empty, PolyObject.GetAllowCharsPattern<Staff>("Nothing"));
+            Assert.Equal((5u, 5u), (PolyObject.GetMinLength<PinCode>("Pin"), PolyObject.GetMaxLength<PinCode>("Pin")));
+        }
+
+        private class PinCode : PolyObject
+        {
+            [Validation(LengthPattern = "^.{5}$")]
+            public string Pin { get; set; }
         }
 
         [Fact]
@@ -220,6 +232,7 @@ namespace PelsaVik.Tests
             Assert.Equal("UNIT", UserDefineOrdering.OrderingType.Unit.GetAttribute<TableNameAttribute>().TableName);
             Assert.Equal("Team Rostering staff ordering", UserDefineOrdering.OrderingType.TEAM_ROSTER_STAFF.GetAttribute<TableNameAttribute>().Description);
             Assert.Null(UserDefineOrdering.OrderingType.Skills.GetAttribute<TableNameAttribute>());
+            Assert.Null((ObjectState.Added | ObjectState.Deleted).GetAttribute<TableNameAttribute>());
 
             var filter = new FutureRequestsFilter { UnitIDs = new List<int> { 3, 4 }, DatePeriod = new DateRange(new DateTime(2026, 1, 1), 7) };
             var xml = filter.ToXElement<FutureRequestsFilter>();
@@ -336,7 +349,7 @@ namespace PelsaVik.Tests
         public void A20_LookUps()
         {
             Assert.Equal("Male", CommonMethods.GetGenderByGenderChar("m"));
-            Assert.Equal("U", CommonMethods.GetGenderByGenderChar(""));
+            Assert.Equal("Unspecified", CommonMethods.GetGenderByGenderChar(""));
             Assert.Null(CommonMethods.GetGenderByGenderChar("X"));
             Assert.Equal(3, CommonMethods.Genders.Count);
             Assert.Equal(new[] { "en-gb", "en-us" }, CommonMethods.GetMainLanguages().Select(l => l.Key));

@@ -34,10 +34,21 @@ namespace PelsaVik.Tests
             bound.ApplySort(TypeDescriptor.GetProperties(typeof(Unit))["Code"], ListSortDirection.Descending);
             Assert.Equal(new[] { "C", "B", "A" }, list.Select(u => u.Code));
 
+            var changes = new List<ListChangedType>();
+            list.ListChanged += (s, e) => changes.Add(e.ListChangedType);
+            list.Sort("Code", ListSortDirection.Ascending);
+            Assert.Equal(ListChangedType.Reset, Assert.Single(changes));
+
             var deleted = new List<Unit>();
             list.ListChanged += (s, e) => { if (e is ListChangedEventArgsItemDeleted<Unit> d) deleted.Add(d.Item); };
-            list.RemoveAt(0);
+            changes.Clear();
+            list.RemoveAt(2);
             Assert.Equal("C", Assert.Single(deleted).Code);
+            Assert.Equal(ListChangedType.ItemDeleted, Assert.Single(changes));
+
+            var fixedSize = new SortedBindingList<Unit>(new[] { new Unit { Code = "B" }, new Unit { Code = "A" } });
+            fixedSize.Sort("Code", ListSortDirection.Ascending);
+            Assert.Equal(new[] { "A", "B" }, fixedSize.Select(u => u.Code));
         }
 
         [Fact]
@@ -101,6 +112,7 @@ namespace PelsaVik.Tests
             // The duration uses the unrounded bounds given at construction: 22:00 to 06:00.
             Assert.Equal(TimeSpan.FromHours(2), new DateTimeRange(day.AddHours(4), day.AddHours(6)).IntersectDuration(new DateRange(day, day.AddHours(10))));
             Assert.Null(night.IntersectDuration(new DateRange(day.AddDays(3), day.AddDays(4))));
+            Assert.Null(new DateTimeRange(day.AddHours(4), day.AddHours(6)).IntersectDuration(new DateRange(day.AddHours(8), day.AddHours(10))));
             Assert.Equal(TimeSpan.FromHours(8), night.IntersectDuration(new DateRange(day, day.AddDays(2))));
 
             Assert.True(night == new DateTimeRange(day, day.AddDays(1)));

@@ -109,7 +109,7 @@ namespace PelsaVik.Tests
             Assert.Null(filter.Skills);
             Assert.Null(filter.HiredStatuses);
             Assert.Equal(StaffingFilterSDB4.NotSet, filter.StaffingSDB4Filter);
-            Assert.Equal(8, filter.SkillsExcluded[0]);
+            Assert.Null(filter.SkillsExcluded);
         }
 
         [Fact]

@@ -35,7 +35,7 @@ namespace PelsaVik.Tests
         private static AdjustmentNote Note(int id, int type, string text) =>
             new AdjustmentNote { ID = id, NoteTypeID = type, Descriptor = text, State = ObjectState.Added };
 
-        private static T RoundTrip<T>(T value)
+        internal static T RoundTrip<T>(T value)
         {
             var formatter = new BinaryFormatter();
             using (var stream = new MemoryStream())
@@ -55,6 +55,7 @@ namespace PelsaVik.Tests
             Assert.Same(group, schedule.SchedGroup);
             Assert.True(schedule.Equals(schedule, new Schedule { ID = 7 }));
             Assert.False(schedule.Equals(new Schedule(), new Schedule()));
+            Assert.Equal(schedule.GetHashCode(schedule), schedule.GetHashCode(new Schedule { ID = 7, StaffID = 9 }));
 
             schedule.WorkEpisodes = new List<WorkEpisode> { new WorkEpisode(WorkEpisode.EpisodeTypeEnum.SchDay) { ID = 1 } };
             var deep = schedule.Clone<Schedule>(true);
@@ -183,7 +184,7 @@ namespace PelsaVik.Tests
             Assert.Equal(byCode.GetHashCode(Ep(5, 1, 9)), byCode.GetHashCode(Ep(5, 2, 9)));
 
             var byUnit = new WrkEpsRostDayUnitIDStaffIDRowNumIEqualityComparer(true);
-            Assert.True(byUnit.Equals(Ep(5, 1, 9, "NN"), Ep(5, 1, 8)));
+            Assert.False(byUnit.Equals(Ep(5, 1, 9, "NN"), Ep(5, 1, 8)));
             Assert.False(byUnit.Equals(Ep(5, 1, 9), Ep(5, 1, 8, "NN")));
             Assert.True(new WrkEpsRostDayUnitIDStaffIDRowNumIEqualityComparer().Equals(Ep(5, 1, 9), Ep(5, 1, 8, "NN")));
             Assert.False(byUnit.Equals(Ep(5, 1, 9), Ep(5, 2, 9)));
@@ -255,7 +256,7 @@ namespace PelsaVik.Tests
             IEqualityComparer<ScheduleFilter> filters = new ScheduleFilter();
             var filter = new ScheduleFilter { ID = 3, Name = "Nights" };
             Assert.True(filters.Equals(filter, new ScheduleFilter { ID = 3, Name = "x" }));
-            Assert.Equal(filters.GetHashCode(filter), filters.GetHashCode(new ScheduleFilter { Name = "NIGHTS" }));
+            Assert.Equal(filters.GetHashCode(filter), filters.GetHashCode(new ScheduleFilter { ID = 3, Name = "Days" }));
             Assert.True(filter.Compare(new ScheduleFilter { ID = 1 }, filter) < 0);
             Assert.True(filter.GetComparer("Name", ListSortDirection.Descending).Compare(filter, new ScheduleFilter { Name = "Days" }) < 0);
 
@@ -320,6 +321,9 @@ namespace PelsaVik.Tests
             Assert.Throws<ArgumentNullException>(() => new EssRequestRostDateEnteredCodeComparer().GetHashCode(null));
             Assert.True(a.Equals(b, c));
             Assert.False(a.Equals(b, null));
+            Assert.Equal(new EssRequestRostDateGroupIDComparer().GetHashCode(a), new EssRequestRostDateGroupIDComparer().GetHashCode(b));
+            Assert.Equal(new EssRequestRostDateEnteredCodeComparer().GetHashCode(a), new EssRequestRostDateEnteredCodeComparer().GetHashCode(c));
+            Assert.Equal(a.GetHashCode(a), a.GetHashCode(c));
         }
 
         [Fact]
@@ -332,6 +336,7 @@ namespace PelsaVik.Tests
 
             var signOff = new SignOffEssRequest(request) { NoteDescription = "a" + Environment.NewLine + "b" };
             Assert.Equal("a>>b", signOff.NoteDescription);
+            Assert.Null(new SignOffEssRequest { NoteDescription = null }.NoteDescription);
             Assert.Equal((6, Stage.Late, 101), (signOff.ID, signOff.NStage, signOff.ScheduleID));
             var others = new List<SignOffEssRequest> { new SignOffEssRequest { ID = 9, StaffName = "A" }, signOff, new SignOffEssRequest { ID = 1, StaffName = "C" } };
             others.Sort(signOff);
@@ -365,10 +370,10 @@ namespace PelsaVik.Tests
             IEqualityComparer<Task> tasks = task;
             Assert.True(tasks.Equals(task, new Task { ID = 2 }));
             Assert.False(tasks.Equals(task, null));
-            Assert.Equal(tasks.GetHashCode(task), tasks.GetHashCode(new Task { Code = "LUNCH" }));
+            Assert.Equal(tasks.GetHashCode(task), tasks.GetHashCode(new Task { ID = 2, Code = "Break" }));
             Assert.True(task.Compare(new Task { ID = 1 }, task) < 0);
             Assert.True(((IAllowSortByProperty<Task>)task).GetComparer("Code", ListSortDirection.Ascending).Compare(task, new Task { Code = "Break" }) > 0);
-            Assert.Equal(WorkEpisode.EpisodeTypeEnum.RosterPlan, new TaskAssignment(WorkEpisode.EpisodeTypeEnum.RosterPlan).EpisodeType);
+            Assert.Equal(WorkEpisode.EpisodeTypeEnum.RosterPlan, Contracts.RoundTrip(new TaskAssignment(WorkEpisode.EpisodeTypeEnum.RosterPlan)).EpisodeType);
         }
 
         [Fact]
@@ -409,9 +414,12 @@ namespace PelsaVik.Tests
             Assert.Equal(("1.5", 1m, "U"), (gaps.Code31, gaps.AFTE, gaps.Code));
             Assert.True(gaps.ID < 0);
             Assert.Equal(int.MaxValue, gaps.UnitOrdering);
-            Assert.Equal(int.Parse("123" + (int)gaps.StaffingType), gaps.HashCode);
+            Assert.Equal(new StaffingGapsRecord { UnitID = 12, SegmentID = 3 }.HashCode, gaps.HashCode);
+            Assert.NotEqual(new StaffingGapsRecord { UnitID = 1, SegmentID = 23 }.HashCode, gaps.HashCode);
+            Assert.Equal(new StaffingGapsRecord { UnitID = 50000, SegmentID = 100000 }.HashCode, new StaffingGapsRecord { UnitID = 50000, SegmentID = 100000 }.HashCode);
             Assert.Equal(0, gaps.CompareTo(new StaffingGapsRecord { UnitID = 12, SegmentID = 3 }));
             Assert.Equal(1, gaps.CompareTo(new StaffingGapsRecord { UnitID = 12 }));
+            Assert.Equal(-1, new StaffingGapsRecord { UnitID = 12 }.CompareTo(gaps));
             Assert.Equal(1, gaps.CompareTo(null));
             stats.ClearCodes();
             Assert.Equal(string.Empty, stats.Code7);

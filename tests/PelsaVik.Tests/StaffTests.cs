@@ -58,6 +58,7 @@ namespace PelsaVik.Tests
 
             Assert.True(new StaffIdentifierSearchResult { TerminationDate = DateTime.Today }.IsEmployeeNotFired);
             Assert.False(new StaffIdentifierSearchResult { TerminationDate = DateTime.Today.AddDays(-1) }.IsEmployeeNotFired);
+            Assert.False(Contracts.RoundTrip(new StaffIdentifierSearchResult { TerminationDate = DateTime.Today.AddDays(-1) }).IsEmployeeNotFired);
             Assert.True(new StaffIdentifierSearchResult().IsEmployeeNotFired);
             Assert.True(new StaffIdentifierType { SecureID = 1 }.IsSecure);
             Assert.False(new StaffIdentifierType { SecureSTRINGID = "x" }.IsSecure);
@@ -112,9 +113,10 @@ namespace PelsaVik.Tests
             var second = new StaffMultipleHistory { EmNumber = "1" };
             Assert.Equal(" 1 - Primary", primary.ToString());
             Assert.Equal(" 1", second.ToString());
-            Assert.Equal(49, primary.ToOrderingInt());
+            Assert.True(primary.ToOrderingInt() < second.ToOrderingInt());
             Assert.Equal(149, second.ToOrderingInt());
             Assert.Equal(1, new StaffMultipleHistory().ToOrderingInt());
+            Assert.Equal(int.MaxValue, new StaffMultipleHistory { EmNumber = "12345" }.ToOrderingInt());
         }
 
         [Fact]
@@ -183,6 +185,7 @@ namespace PelsaVik.Tests
             Assert.False(key.Equals(new GuideLineIDUnitID(0, 4), new GuideLineIDUnitID(0, 4)));
             Assert.False(key.Equals(key, new GuideLineIDUnitID(3, 5)));
             Assert.Throws<ArgumentNullException>(() => key.GetHashCode(null));
+            Assert.Equal(DayTypeEnum.Monday, Contracts.RoundTrip(new GuidNum { DayNum = DayTypeEnum.Monday }).DayNum);
         }
 
         [Fact]
@@ -252,6 +255,7 @@ namespace PelsaVik.Tests
         {
             Assert.Equal(Enumerable.Range(39, 10), new ViolationType(ViolationTypes.LimitCodes).RangeViolationIndices);
             Assert.Equal(new[] { 22 }, new ViolationType(ViolationTypes.SplitShift).RangeViolationIndices);
+            Assert.Equal(Enumerable.Range(39, 10), Contracts.RoundTrip(new ViolationType(ViolationTypes.LimitCodes)).RangeViolationIndices);
             Assert.Contains(ViolationTypes.LimitCodes, ViolationType.RedViolations);
             Assert.DoesNotContain(ViolationTypes.SplitShift, ViolationType.RedViolations);
             var all = ViolationType.AllViolationTypes;
@@ -304,6 +308,7 @@ namespace PelsaVik.Tests
             var fte = new ViolationCheck(ViolationTypes.MaximumHrsForFTE, new[] { "0.8", "0.5", "0.7", "x" }, "D");
             Assert.Equal("FTE is 0.8 but should be between 0.5 and 0.7 [Prompt x]", fte.ViolationDescriptor);
             Assert.Equal(("FTE", "D"), (fte.Code, fte.ShiftCode));
+            Assert.Equal(fte.ViolationDescriptor, Contracts.RoundTrip(fte).ViolationDescriptor);
             Assert.Equal("Too many hours 50 worked within this cycle (Maximum:40)", new ViolationCheck(ViolationTypes.WorkedTooMany, new[] { "50", "40" }, "D").ViolationDescriptor);
             Assert.Equal("There should be at least 2 W assigned for this period. (1 found)", new ViolationCheck(ViolationTypes.MinimumNumberOfCodes, new[] { "2", "W", "1" }, "D").ViolationDescriptor);
             Assert.Equal("Code 'LV' expires on 1/1", new ViolationCheck(ViolationTypes.PostExpiryRestriction, new[] { "LV", "1/1" }, "LV").ViolationDescriptor);
@@ -328,6 +333,10 @@ namespace PelsaVik.Tests
             Assert.False(new LimitCodesSetting { ExcludedCodeIDs = new List<int>() }.InRowExcluding);
             Assert.True(new LimitCodesSetting { ExcludedCodeIDs = new List<int> { 1 } }.InRowExcluding);
             Assert.True(new LimitCodesSetting { IsExcludeEmptyDays = true }.InRowExcluding);
+            Assert.Equal(new[] { 2 }, Contracts.RoundTrip(new LimitCodesSetting { SelectedCodeIDs = new List<int> { 2 }, IsExcludeEmptyDays = true }).SelectedCodeIDs);
+            Assert.True(ScheduleTests.RoundTrip(new LimitCodesSetting { IsExcludeEmptyDays = true }).IsExcludeEmptyDays);
+            var sent = Contracts.RoundTrip(new Violation { TimeOverlapExeptCodes = new List<int> { 1 }, RequiresHoursExceptCodes = new List<int> { 2 } });
+            Assert.Equal((1, 2), (sent.TimeOverlapExeptCodes.Single(), sent.RequiresHoursExceptCodes.Single()));
 
             var pair = new CodesRequireNotesSetting.ShiftCodeNoteTypePair(3, 5, " Sick ");
             Assert.Equal("Sick", pair.Label);
@@ -351,6 +360,10 @@ namespace PelsaVik.Tests
             Assert.True(sets.Equals(set, new ConsolidationSet { ID = 2, Code = "T" }));
             Assert.False(sets.Equals(null, null));
             Assert.Equal(0, sets.GetHashCode(null));
+            Assert.Equal(set.GetHashCode(), new ConsolidationSet { ID = 2, Code = "S", Descriptor = "b" }.GetHashCode());
+            var setup = new PayDifferential.DifferentialSetup(PayDifferential.DifferentialType.LumpSum, 2.5m, PayDifferential.DayTypeEnum.Monday);
+            var pay = Contracts.RoundTrip(new PayDifferential { Differentials = new List<PayDifferential.DifferentialSetup> { setup } }).Differentials.Single();
+            Assert.Equal((PayDifferential.DifferentialType.LumpSum, 2.5m, PayDifferential.DayTypeEnum.Monday), (pay.DifferentialType, pay.DifferentialValue, pay.DayType));
 
             var ordering = new UserDefineOrdering { ID = 1, ObjectID = 5, SelectedObjects = new List<UserDefineOrdering> { new UserDefineOrdering { ID = 2 } } };
             Assert.False(ordering.IsSubset);
@@ -367,7 +380,7 @@ namespace PelsaVik.Tests
             var day = new RosterPlanDay(RosterPlanDay.DaySource.RosterPlan);
             Assert.Equal((1, RosterPlanDay.DaySource.RosterPlan), (day.DayNum, day.Source));
             Assert.Throws<ArgumentException>(() => day.DayNum = 0);
-            Assert.Equal(0, day.DayNum);
+            Assert.Equal(1, day.DayNum);
             day.DayNum = 7;
             Assert.Equal(7, day.DayNum);
 

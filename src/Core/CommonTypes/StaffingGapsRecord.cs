@@ -14,10 +14,10 @@ namespace PelsaVik.Core.CommonTypes
     public class StaffingGapsRecord : StatisticRecord, IComparable<StaffingGapsRecord>
     {
         /// <summary>
-        /// Concatenates the three key parts as decimal text with no separator, so different keys
-        /// can yield the same digits, e.g. 1,23,4 and 12,3,4 both give 1234.
+        /// Joins the three key parts with a separator, so different keys give different text,
+        /// e.g. 1.23.4 and 12.3.4.
         /// </summary>
-        private const string cHashCodePattern = "{0}{1}{2}";
+        private const string cHashCodePattern = "{0}.{1}.{2}";
         
         [DataMember]
         public int UnitID { get; set; }
@@ -42,10 +42,9 @@ namespace PelsaVik.Core.CommonTypes
 
         public int HashCode
         {
-            // int.Parse throws OverflowException once the joined digits exceed Int32.MaxValue,
-            // e.g. UnitID 50000 with SegmentID 100000 gives 11 digits; it throws FormatException
-            // if any part is negative and puts a minus sign mid-string.
-            get { return int.Parse(string.Format(cHashCodePattern, UnitID, SegmentID, (int)StaffingType)); }
+            // The joined text is hashed rather than parsed, so large or negative IDs neither
+            // overflow nor fail.
+            get { return string.Format(cHashCodePattern, UnitID, SegmentID, (int)StaffingType).GetHashCode(); }
         }
 
         public StaffingGapsRecord()
@@ -164,8 +163,8 @@ namespace PelsaVik.Core.CommonTypes
         }
 
         /// <summary>
-        /// Returns 0 only when all four key fields match and 1 otherwise, never -1, so it tests
-        /// equality but gives no usable sort order.
+        /// Returns 0 only when all four key fields match; otherwise orders by unit, subset,
+        /// segment and staffing type.
         /// </summary>
         public int CompareTo(StaffingGapsRecord other)
         {
@@ -175,7 +174,10 @@ namespace PelsaVik.Core.CommonTypes
                 && SegmentID == other.SegmentID
                 && StaffingType == other.StaffingType)
                 return 0;
-            return 1;
+            return UnitID != other.UnitID ? UnitID.CompareTo(other.UnitID)
+                : SubsetID != other.SubsetID ? SubsetID.CompareTo(other.SubsetID)
+                : SegmentID != other.SegmentID ? SegmentID.CompareTo(other.SegmentID)
+                : StaffingType.CompareTo(other.StaffingType);
         }
     }
 }

@@ -69,10 +69,10 @@ namespace PelsaVik.Reports.KPI
         [DataMember]
         public List<int> ScheduleCodesConsolidationSets { get; set; }
         /// <summary>
-        /// The colour is fixed at construction and readonly; it is exposed only as a hex string
-        /// through ColumnColor.
+        /// The colour is fixed at construction; it is exposed only as a hex string through
+        /// ColumnColor.
         /// </summary>
-        private readonly Color _columnColor;
+        private Color _columnColor;
 
         public ColumnSetting(Color columnColor)
         {
@@ -97,12 +97,14 @@ namespace PelsaVik.Reports.KPI
         }
 
         /// <summary>
-        /// Getter-only, same alpha-stripped "#RRGGBB" format as DefaultColor.
+        /// Same alpha-stripped "#RRGGBB" format as DefaultColor; the private setter reads it back
+        /// when deserialised.
         /// </summary>
         [DataMember]
         public string ColumnColor
         {
             get { return "#" + (_columnColor.ToArgb() & 0x00FFFFFF).ToString("X6"); }
+            private set { _columnColor = ColorTranslator.FromHtml(value); }
         }
     }
 }

@@ -38,6 +38,7 @@ namespace PelsaVik.Reports.KPIPortal
         /// <summary>
         /// Gets or sets the plot order of the legend.
         /// </summary>
+        [DataMember]
         public int Sborder { get; set; }
 
         /// <summary>

@@ -86,9 +86,9 @@ namespace PelsaVik.Reports.KPIPortal
                 if (!this._trendColumns.IsNullOrEmpty())
                 {
                     // New ordering is one past the highest ordering among columns not flagged
-                    // Deleted, e.g. live orderings 0, 1, 4 give 5. If every column is Deleted, Max
-                    // on an empty sequence throws.
-                    order = (this._trendColumns.Where(s => !s.State.HasFlag(PelsaVik.Core.CommonTypes.Base.PolyObject.ObjectState.Deleted))?.Max(s => s.Ordering) ?? 0) + 1;
+                    // Deleted, e.g. live orderings 0, 1, 4 give 5. If every column is Deleted, it
+                    // is 1.
+                    order = (this._trendColumns.Where(s => !s.State.HasFlag(PelsaVik.Core.CommonTypes.Base.PolyObject.ObjectState.Deleted))?.Max(s => (int?)s.Ordering) ?? 0) + 1;
                 }
 
                 // This ordering is provisional; ReorderColumns below renumbers every column by

@@ -342,6 +342,7 @@ namespace PelsaVik.Reports.KPIPortal
             /// <summary>
             /// Gets or sets columnNo.
             /// </summary>
+            [DataMember]
             public int ColumnNo { get; set; }
 
             /// <summary>

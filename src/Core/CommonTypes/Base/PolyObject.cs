@@ -287,11 +287,10 @@ namespace PelsaVik.Core.CommonTypes.Base
                 PropertyInfo pi = GetType().GetProperty(propertyName);
                 if (pi != null)
                 {
-                    // The value is always passed as a string, so a writable property of another
-                    // type makes SetValue throw ArgumentException. Unknown or read-only names are
-                    // ignored.
+                    // The string value is converted to the property's type. Unknown or read-only
+                    // names are ignored.
                     if (pi.CanWrite)
-                        pi.SetValue(this, propertyValue, null);
+                        pi.SetValue(this, TypeDescriptor.GetConverter(pi.PropertyType).ConvertFromInvariantString(propertyValue), null);
                 }
             }
         }
@@ -495,11 +494,13 @@ namespace PelsaVik.Core.CommonTypes.Base
                 uint maxLength;
                 if (!string.IsNullOrEmpty(expr))
                 {
-                    // The maximum is the text between the last ',' and the last '}'. For
-                    // "^.{1,50}$" that is "50"; for an open bound such as "{3,}" the text is
-                    // empty, TryParse fails and the result stays null.
-                    if (uint.TryParse(expr.Substring(expr.LastIndexOf(',') + 1,
-                                                     expr.LastIndexOf('}') - expr.LastIndexOf(',') - 1),
+                    // The maximum is the text between the last ',' (or '{' for an exact length)
+                    // and the last '}'. For "^.{1,50}$" that is "50", for "^.{5}$" "5"; for an
+                    // open bound such as "{3,}" the text is empty, TryParse fails and the result
+                    // stays null.
+                    int maxStart = Math.Max(expr.LastIndexOf(','), expr.LastIndexOf('{'));
+                    if (uint.TryParse(expr.Substring(maxStart + 1,
+                                                     expr.LastIndexOf('}') - maxStart - 1),
                                         out maxLength))
                         res = maxLength;
                 }
@@ -524,10 +525,11 @@ namespace PelsaVik.Core.CommonTypes.Base
                 uint minLength;
                 if (!string.IsNullOrEmpty(expr))
                 {
-                    // The minimum is the text between the last '{' and the last ','. For
-                    // "^.{1,50}$" that is "1".
+                    // The minimum is the text between the last '{' and the last ',', or the last
+                    // '}' for an exact length. For "^.{1,50}$" that is "1"; for "^.{5}$", "5".
+                    int minEnd = expr.LastIndexOf(',') > expr.LastIndexOf('{') ? expr.LastIndexOf(',') : expr.LastIndexOf('}');
                     if (uint.TryParse(expr.Substring(expr.LastIndexOf('{') + 1,
-                                                     expr.LastIndexOf(',') - expr.LastIndexOf('{') - 1),
+                                                     minEnd - expr.LastIndexOf('{') - 1),
                                         out minLength))
                         res = minLength;
                 }
@@ -553,8 +555,9 @@ namespace PelsaVik.Core.CommonTypes.Base
                 {
                     // This is the same slice as the generic GetMaxLength, but it returns 0 instead
                     // of null when nothing parses.
-                    if (uint.TryParse(expr.Substring(expr.LastIndexOf(',') + 1,
-                                                     expr.LastIndexOf('}') - expr.LastIndexOf(',') - 1),
+                    int maxStart = Math.Max(expr.LastIndexOf(','), expr.LastIndexOf('{'));
+                    if (uint.TryParse(expr.Substring(maxStart + 1,
+                                                     expr.LastIndexOf('}') - maxStart - 1),
                                         out maxLength))
                         res = (int)maxLength;
                 }
@@ -669,9 +672,8 @@ namespace PelsaVik.Core.CommonTypes.Base
                 throw new ArgumentNullException("obj");
             }
 
-            // The hash comes from the lower-cased ToString() text, not from ID, so it depends on
-            // whatever ToString the concrete type returns.
-            return obj.ToString().ToLower().GetHashCode();
+            // The hash comes from ID, the only property that Equals compares.
+            return obj.ID.GetHashCode();
         }
 
         #region INotifyPropertyChanged Members
@@ -735,7 +737,7 @@ namespace PelsaVik.Core.CommonTypes.Base
             if (isCopyDeep)
             {
                 // copy reference type fields
-                var retValFields = typeof (T).GetRuntimeFields().ToList();
+                var retValFields = GetType().GetRuntimeFields().Where(f => !f.IsStatic).ToList();
 
                 if (!retValFields.IsNullOrEmpty())
                 {
@@ -881,8 +883,9 @@ namespace PelsaVik.Core.CommonTypes.Base
                 if (!string.IsNullOrEmpty(propertyName))
                 {
                     // The parameterless constructor always supplies a List<T>. A list passed to
-                    // the other constructor keeps its own type.
-                    List<T> items = this.Items as List<T>;
+                    // the other constructor keeps its own type, so any other list is sorted as a
+                    // copy and written back.
+                    List<T> items = this.Items as List<T> ?? new List<T>(this.Items);
 
                     // A fresh T is created by its full type name just to get a comparer. This
                     // needs a public parameterless constructor; without one, or for an abstract T,
@@ -896,9 +899,11 @@ namespace PelsaVik.Core.CommonTypes.Base
                     if (comparerClass != null)
                     {
                         IComparer<T> comparerByPropertyInfo = comparerClass.GetComparer(propertyName, direction);
-                        // Sorting the backing list in place raises no ListChanged event, so bound
-                        // views are not told to refresh.
                         items.Sort(comparerByPropertyInfo);
+                        for (int i = 0; items != this.Items && i < items.Count; i++)
+                            this.Items[i] = items[i];
+                        // Bound views are told to refresh.
+                        ResetBindings();
                     }
                 }
 
@@ -930,12 +935,14 @@ namespace PelsaVik.Core.CommonTypes.Base
         {
             var evDelItem = new ListChangedEventArgsItemDeleted<T>(this[index], index);
 
-            // This event is raised before removal, so handlers can still read the item at index.
-            // The base RemoveItem then raises its own ItemDeleted, so listeners receive two
-            // notifications.
-            OnListChanged(evDelItem);
-
+            // The base RemoveItem's own ItemDeleted is held back, so listeners receive one
+            // notification, after removal, that carries the removed item.
+            bool raiseListChangedEvents = RaiseListChangedEvents;
+            RaiseListChangedEvents = false;
             base.RemoveItem(index);
+            RaiseListChangedEvents = raiseListChangedEvents;
+
+            OnListChanged(evDelItem);
         }
 
         /// <summary>
@@ -965,8 +972,9 @@ namespace PelsaVik.Core.CommonTypes.Base
                 if (comparerClass != null)
                 {
                     IComparer<T> comparerByPropertyInfo = comparerClass.GetComparer(prop.Name, direction);
-                    // As in Sort, the reorder happens in place without a ListChanged notification.
+                    // As in Sort, the reorder happens in place and bound views are told to refresh.
                     descrSortedList.Sort(comparerByPropertyInfo);
+                    ResetBindings();
                 }
             }
         }

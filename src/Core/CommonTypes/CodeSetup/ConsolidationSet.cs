@@ -109,14 +109,12 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         }
 
         /// <summary>
-        /// This also mixes in Descriptor, which Equals does not compare. Two sets that are equal
-        /// but have different Descriptors can therefore hash differently.
+        /// Mixes Code and ID, the fields that Equals compares.
         /// </summary>
         public override int GetHashCode()
         {
             int hashCode = Code == null ? 0 : Code.GetHashCode();
-            int num = Descriptor == null ? 0 : Descriptor.GetHashCode();
-            return (hashCode ^ num ^ ID);
+            return (hashCode ^ ID);
         }
 
         /// <summary>

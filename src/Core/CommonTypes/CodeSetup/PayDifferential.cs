@@ -31,20 +31,23 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup {
         }
 
         /// <summary>
-        /// Immutable once it is built. The DataMember properties have no setters, so a DataContract
-        /// round trip needs a serializer that can write the backing fields.
+        /// Immutable once it is built. The DataMember properties have private setters, so a
+        /// DataContract round trip can write the backing fields.
         /// </summary>
         [Serializable]
         [DataContract]
         public sealed class DifferentialSetup {
-            private readonly DifferentialType _differentialType;
-            private readonly decimal _diffValue;
-            private readonly DayTypeEnum _dayType;
+            private DifferentialType _differentialType;
+            private decimal _diffValue;
+            private DayTypeEnum _dayType;
 
             [DataMember]
             public DifferentialType DifferentialType {
                 get {
                     return _differentialType;
+                }
+                private set {
+                    _differentialType = value;
                 }
             }
 
@@ -53,12 +56,18 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup {
                 get {
                     return _diffValue;
                 }
+                private set {
+                    _diffValue = value;
+                }
             }
 
             [DataMember]
             public DayTypeEnum DayType {
                 get {
                     return _dayType;
+                }
+                private set {
+                    _dayType = value;
                 }
             }
 

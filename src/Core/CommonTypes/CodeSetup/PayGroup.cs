@@ -52,9 +52,8 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup {
                 throw new ArgumentNullException("obj");
             }
 
-            // Hashes the lower-cased ToString text instead of the ID, so two groups that are equal
-            // by ID can still get different hashes.
-            return obj.ToString().ToLower().GetHashCode();
+            // Hashes the ID, as Equals compares it.
+            return obj.ID.GetHashCode();
         }
     }
 }

@@ -73,15 +73,14 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         }
 
         /// <summary>
-        /// The hash comes from the lower-cased ToString text, while Equals looks only at ID. It
-        /// throws on null.
+        /// The hash comes from ID, as Equals looks only at ID. It throws on null.
         /// </summary>
         public int GetHashCode(Position obj)
         {
             if (obj == null)
                 throw new ArgumentNullException("obj");
 
-            return obj.ToString().ToLower().GetHashCode();
+            return obj.ID.GetHashCode();
         }
     }
 

@@ -31,13 +31,12 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup {
             get {
                 return this._dayNum;
             }
-            // Stores the value before validating it, so a rejected value of 0 or less is still
-            // kept after the exception is thrown.
+            // Validates the value before storing it, so a rejected value of 0 or less is not kept.
             set {
-                this._dayNum = value;
-                if(this._dayNum <= 0) {
+                if(value <= 0) {
                     throw new ArgumentException("Value must be greater than 0.", "DayNum");
                 }
+                this._dayNum = value;
             }
         }
 

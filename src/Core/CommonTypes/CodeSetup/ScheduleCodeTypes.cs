@@ -27,7 +27,7 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         public static IReadOnlyList<string> Types => _types;
 
         /// <summary>
-        /// Built the first time it is read. Nothing guards against two threads building it at once.
+        /// Built the first time it is read, and published only once filled.
         /// </summary>
         private static Dictionary<int, string> _codeTypes = null;
 
@@ -39,15 +39,16 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
                 // the order of the constants.
                 if (_codeTypes.IsNullOrEmpty())
                 {
-                    _codeTypes = new Dictionary<int, string>(8);
-                    _codeTypes.Add(1, WP);
-                    _codeTypes.Add(2, IP);
-                    _codeTypes.Add(3, OP);
-                    _codeTypes.Add(4, OI);
-                    _codeTypes.Add(5, NP);
-                    _codeTypes.Add(6, NN);
-                    _codeTypes.Add(7, X);
-                    _codeTypes.Add(8, CO);
+                    var codeTypes = new Dictionary<int, string>(8);
+                    codeTypes.Add(1, WP);
+                    codeTypes.Add(2, IP);
+                    codeTypes.Add(3, OP);
+                    codeTypes.Add(4, OI);
+                    codeTypes.Add(5, NP);
+                    codeTypes.Add(6, NN);
+                    codeTypes.Add(7, X);
+                    codeTypes.Add(8, CO);
+                    _codeTypes = codeTypes;
                 }
 
                 return _codeTypes;

@@ -10,6 +10,7 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
     [Serializable]
     [DataContract]
     [KnownType(typeof(PolyObject))]
+    [KnownType(typeof(List<int>))]
     public class Violation : PolyObject, IEqualityComparer<Violation>
     {
         public const string cCodeTypesRestricted = "R";
@@ -164,12 +165,10 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         [DataMember]
         public decimal SplitShiftMax { get; set; }
 
-        /// <summary>
-        /// This property and RequiresHoursExceptCodes have no DataMember attribute, so data
-        /// contract serialization leaves them out and they arrive as null after a round trip.
-        /// </summary>
+        [DataMember]
         public IReadOnlyList<int> TimeOverlapExeptCodes { get; set; }
 
+        [DataMember]
         public IReadOnlyList<int> RequiresHoursExceptCodes { get; set; }
 
         [DataMember]

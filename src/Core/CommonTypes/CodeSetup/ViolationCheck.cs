@@ -35,11 +35,11 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup
         public int ViolationID { get; set; }
 
         /// <summary>
-        /// Read only and taken from Descriptor, where the constructor writes the formatted text,
-        /// so a serializer that needs a setter cannot fill it when reading data back.
+        /// Taken from Descriptor, where the constructor writes the formatted text; the private
+        /// setter lets a serializer fill it when reading data back.
         /// </summary>
         [DataMember]
-        public string ViolationDescriptor { get => Descriptor; }
+        public string ViolationDescriptor { get => Descriptor; private set => Descriptor = value; }
 
         [DataMember]
         public int StaffID { get; set; }

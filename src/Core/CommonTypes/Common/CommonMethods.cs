@@ -82,9 +82,9 @@ namespace PelsaVik.Core.CommonTypes.Common
 
         public static string GetGenderByGenderChar(string gender)
         {
-            // A null or empty argument yields the single character "U", while any other input
-            // yields a full name such as "Male", or null when no entry matches.
-            string result = cGenderUnspecifiedChar.ToString();
+            // A null or empty argument yields "Unspecified", while any other input yields a full
+            // name such as "Male", or null when no entry matches.
+            string result = cGenderUnspecified;
             if (!string.IsNullOrEmpty(gender))
             {
                 // Matching is on the upper-cased input, so "m" and "M" both give "Male";

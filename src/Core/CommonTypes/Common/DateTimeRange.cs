@@ -189,7 +189,8 @@ namespace PelsaVik.Core.CommonTypes.Common {
         }
 
         /// <summary>
-        /// Returns null when the ranges do not intersect. The overlap length uses the unrounded
+        /// Returns null when the ranges do not intersect, or when the unrounded initial bounds do
+        /// not overlap although the day-rounded ones do. The overlap length uses the unrounded
         /// initial bounds, so it can be shorter than the day-rounded range implies.
         /// </summary>
         public TimeSpan? IntersectDuration(DateRange other) {
@@ -199,7 +200,8 @@ namespace PelsaVik.Core.CommonTypes.Common {
                 var typeStart = other.StartDate > _startInitial ? other.StartDate : _startInitial;
                 var typeEnd = other.EndDate < _endInitial ? other.EndDate : _endInitial;
 
-                result = typeEnd - typeStart;
+                if (typeEnd >= typeStart)
+                    result = typeEnd - typeStart;
             }
             return result;
         }

@@ -124,7 +124,7 @@ namespace PelsaVik.Core.CommonTypes.Common {
             _positions = null;
             PositionConsolidation = null;
             _consolidationSubset = null;
-            // _skillsExcluded is not reset here, so Clear keeps the previous exclusion list.
+            _skillsExcluded = null;
             _skills = null;
             _sdb4 = null;
             _scheduleCodes = null;

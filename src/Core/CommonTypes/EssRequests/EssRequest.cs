@@ -39,9 +39,8 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
         {
             // Null is rejected here, matching Equals, which treats null as unequal to everything.
             if (obj == null) throw new ArgumentNullException("obj");
-            // The hash comes from the lower-cased ToString text of the request, so the result
-            // depends on what ToString produces.
-            return obj.ToString().ToLower().GetHashCode();
+            // The hash comes from the day and group that Equals compares.
+            return obj.RostDate.Date.GetHashCode() ^ obj.GroupID;
         }
     }
 
@@ -74,8 +73,8 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
         public int GetHashCode(EssRequest obj)
         {
             if (obj == null) throw new ArgumentNullException("obj");
-            // The hash is taken from the full RostDate value, time of day included.
-            return obj.RostDate.GetHashCode();
+            // The hash is taken from the day of RostDate, as Equals compares it.
+            return obj.RostDate.Date.GetHashCode();
         }
     }
 
@@ -121,7 +120,7 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             {
                 // CRLF is replaced first, so "a\r\nb" becomes "a" + one separator + "b" rather
                 // than two separators. A lone "\r" is left as it is.
-                return Note.Replace(Environment.NewLine, cNoteLineSeparator).Replace("\n", cNoteLineSeparator).Replace("\t", cNoteLineSeparator);
+                return Note?.Replace(Environment.NewLine, cNoteLineSeparator).Replace("\n", cNoteLineSeparator).Replace("\t", cNoteLineSeparator);
             }
         }
         /// <summary>
@@ -362,10 +361,9 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
         /// <exception cref="ArgumentNullException"><paramref name="obj"/> is null</exception>
         public int GetHashCode(EssRequest obj)
         {
-            // This hash comes from the ToString text, while Equals above compares only the date
-            // part of RostDate.
+            // This hash comes from the date part of RostDate, which Equals above compares.
             if (obj == null) throw new ArgumentNullException("obj");
-            return obj.ToString().ToLower().GetHashCode();
+            return obj.RostDate.Date.GetHashCode();
         }
     }
 }

@@ -491,7 +491,7 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             System.Reflection.PropertyInfo propertyInfo = GetType().GetProperty("OldCode" + codeIndex.ToString());
             if (propertyInfo != null && propertyInfo.CanRead)
             {
-                result = propertyInfo.GetValue(this, null).ToString();
+                result = propertyInfo.GetValue(this, null)?.ToString() ?? string.Empty;
             }
             return result;
         }
@@ -509,7 +509,7 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             if (propertyInfo != null && propertyInfo.CanRead)
             {
                 // The value is turned into text with ToString, whatever type the property has.
-                result = propertyInfo.GetValue(this, null).ToString();
+                result = propertyInfo.GetValue(this, null)?.ToString() ?? string.Empty;
             }
             return result;
         }

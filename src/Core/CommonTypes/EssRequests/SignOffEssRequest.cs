@@ -61,7 +61,7 @@ namespace PelsaVik.Core.CommonTypes.EssRequests
             // handles "\n" and "\t".
             get 
             { 
-                return base.NoteDescription.Replace(Environment.NewLine, cNoteLineSeparator); 
+                return base.NoteDescription?.Replace(Environment.NewLine, cNoteLineSeparator); 
             }
             set
             {

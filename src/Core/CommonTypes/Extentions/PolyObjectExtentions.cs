@@ -28,10 +28,10 @@ namespace PelsaVik.Core.CommonTypes.Extentions
             {
                 Type type = value.GetType();
                 // For a value with no named member, such as a combined flags value, name is null
-                // and GetField would throw.
+                // and there is no attribute.
                 string name = Enum.GetName(type, value);
 
-                attribute = type.GetField(name)?
+                attribute = (name == null ? null : type.GetField(name))?
                                 .GetCustomAttributes(false)?
                                 .OfType<T>()?
                                 .FirstOrDefault();

@@ -122,7 +122,7 @@ namespace PelsaVik.Core.CommonTypes.Hierarchy
 		/// <returns>Groups removed</returns>
 		public int RemoveGroup(int groupID)
 		{
-			return _groups.RemoveAll(g=>g.ID == groupID);
+			return _groups?.RemoveAll(g=>g.ID == groupID) ?? 0;
 		}
 
 		/// <summary>

@@ -71,10 +71,11 @@ namespace PelsaVik.Core.CommonTypes.PhotoBoard {
 				if (_snapshots == null)
 					_snapshots = new List<Snapshot>(collection.Count());
 
-				// Ordering is set through the list built here; a lazy sequence that yields new
-				// objects on each pass would not carry it into AddRange.
-				collection.ToList().ForEach(sn => sn.Ordering = int.MaxValue);
-				_snapshots.AddRange(collection);
+				// The sequence is read once, so the objects given the high ordering are the ones
+				// added, even for a lazy sequence that yields new objects on each pass.
+				var items = collection.ToList();
+				items.ForEach(sn => sn.Ordering = int.MaxValue);
+				_snapshots.AddRange(items);
 				ReorderSnapshots();
 			}
 		}

@@ -17,7 +17,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
         /// <summary>
         /// Read-only, so the parameterless constructor always leaves Option at its default value.
         /// </summary>
-        private readonly FormSetupOptions _option;
+        private FormSetupOptions _option;
         public FormSetupOption(FormSetupOptions options)
         {
             _option = options;
@@ -34,11 +34,10 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
         [DataMember]
         public int GroupID { get; set; }
         /// <summary>
-        /// A getter-only DataMember cannot be written back when deserialised, so Option arrives at
-        /// its default value.
+        /// Set by the constructor; the private setter writes it back when deserialised.
         /// </summary>
         [DataMember]
-        public FormSetupOptions Option { get { return _option; } }
+        public FormSetupOptions Option { get { return _option; } private set { _option = value; } }
         [DataMember]
         public Dictionary<FS_FutureRequests, string> FutureRequestsOptions { get; set; }
         [DataMember]

@@ -232,7 +232,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 				Ordering = int.Parse(nodes.Single(n => n.Name.LocalName.Equals("norder", StringComparison.OrdinalIgnoreCase)).Value),
 				OrderType = UserDefineOrdering.OrderingType.GroupSCodes,
 				ParentID = parentID,
-				LinkedID = filterGroup == null ? (int?)null : (int)float.Parse(filterGroup.Value),
+				LinkedID = filterGroup == null ? (int?)null : (int)float.Parse(filterGroup.Value, System.Globalization.CultureInfo.InvariantCulture),
 				Descriptor = filterDesc.IsNotNull() ? filterDesc.Value : string.Empty,
 				SelectedObjects = filterTable != null ? null : new List<UserDefineOrdering>()
 			};

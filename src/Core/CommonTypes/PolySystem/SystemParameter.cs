@@ -371,10 +371,9 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
             }
             if (ParameterXMLData != null)
             {
-                // Attribute(cAttrName).Value throws on any element without a name attribute that
-                // is visited before a match. Elements built by CreateArrayitemXElement have no
-                // name attribute.
-                var xNode = ParameterXMLData.Descendants().Where(e => string.Equals(e.Attribute(cAttrName).Value, paramName, StringComparison.OrdinalIgnoreCase)).Select(row => row).FirstOrDefault();
+                // Elements without a name attribute, such as those built by
+                // CreateArrayitemXElement, are skipped.
+                var xNode = ParameterXMLData.Descendants().Where(e => string.Equals((string)e.Attribute(cAttrName), paramName, StringComparison.OrdinalIgnoreCase)).Select(row => row).FirstOrDefault();
                 if (xNode != null)
                 {
                     return convertDelegate(GetElementValue<T>(xNode));
@@ -399,9 +398,9 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                     // <systemParams> with one child.
                     ParameterXMLData = new XElement(cSystemParamsNodeName);
                 }
-                // Single throws if a visited element has no name attribute or more than one. The
-                // match ignores case, and only the first match in document order is updated.
-                XElement elementNode = ParameterXMLData.Descendants().FirstOrDefault(s => s.NodeType == XmlNodeType.Element && (string.Equals(s.Attributes(cAttrName).Single().Value, name, StringComparison.InvariantCultureIgnoreCase)));
+                // Elements without a name attribute are skipped. The match ignores case, and only
+                // the first match in document order is updated.
+                XElement elementNode = ParameterXMLData.Descendants().FirstOrDefault(s => s.NodeType == XmlNodeType.Element && (string.Equals((string)s.Attribute(cAttrName), name, StringComparison.InvariantCultureIgnoreCase)));
                 if (elementNode == null)
                 {
                     ParameterXMLData.Add(new XElement(type.Name.ToLower(), new XAttribute(cAttrName, name), new XAttribute(cAttrValue, value)));
@@ -422,8 +421,8 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 
         /// <summary>
         /// Returns the converted values of every element that follows the int matching objectID
-        /// within its parent. Single throws when there is no such int or more than one, including
-        /// matches across several arrays with the same name.
+        /// within its parent, or null when there is no such int. SingleOrDefault throws when there
+        /// is more than one, including matches across several arrays with the same name.
         /// </summary>
         public List<T> GetParametersFromArrayXML<T>(string arrayName, int objectID, Converter<string, T> convertDelegate)
         {
@@ -434,7 +433,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                 var arrayPARAMs = ParameterXMLData.Descendants(cNodeArray).
                     Where(s => string.Compare(s.Attribute(cAttrName).Value, arrayName, StringComparison.InvariantCultureIgnoreCase) == 0).
                     Descendants(cNodeRow).Descendants(cNodeInt).Where(row => string.Compare(row.Attribute(cAttrValue).Value, objectID.ToString(), StringComparison.InvariantCultureIgnoreCase) == 0).
-                    Single().NodesAfterSelf().ToList();
+                    SingleOrDefault()?.NodesAfterSelf().ToList();
 
                 if (arrayPARAMs != null && arrayPARAMs.Any() && convertDelegate != null)
                 {

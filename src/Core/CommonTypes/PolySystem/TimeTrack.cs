@@ -102,12 +102,12 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 							: other.ActualStartDate));
 				}
 
-				// This branch reads ActualEndDate.Value whenever SubmittedEndDate is set, so that
-				// pairing is required here.
-				return TimeTrackComparer(Tuple.Create(SubmittedEndDate != null
+				// The submitted and actual end dates are merged only when both are set; otherwise
+				// the actual end date, which may be null, is used.
+				return TimeTrackComparer(Tuple.Create(SubmittedEndDate != null && ActualEndDate != null
 						? GetMergeDate(Tuple.Create(SubmittedEndDate.Value, ActualEndDate.Value))
 						: ActualEndDate,
-					other.SubmittedEndDate != null
+					other.SubmittedEndDate != null && other.ActualEndDate != null
 						? GetMergeDate(Tuple.Create(other.SubmittedEndDate.Value, other.ActualEndDate.Value))
 						: other.ActualEndDate));
 			}

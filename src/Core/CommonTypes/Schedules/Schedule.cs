@@ -31,17 +31,14 @@ namespace PelsaVik.Core.CommonTypes.Schedules
         }
 
         /// <summary>
-        /// This hash comes from the lower-cased ToString text, not from ID. Two schedules with the
-        /// same ID but different StaffID, PeriodBeg or other printed fields get different hashes,
-        /// so hash-based collections may keep both even though Equals says they match.
+        /// This hash comes from ID, the only field that Equals compares.
         /// </summary>
         public int GetHashCode(Schedule obj)
         {
             if (obj == null)
                 throw new ArgumentNullException("obj");
 
-            // ToLower uses the current culture, so the hash can change with the thread culture.
-            return obj.ToString().ToLower().GetHashCode();
+            return obj.ID.GetHashCode();
         }
 
         [DataMember]
@@ -491,11 +488,9 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 if (ReferenceEquals(x, null) || ReferenceEquals(y, null))
                     return false;
 
-                // With isNotOverrideNNCodes set, the "NN" check runs only on y, so Equals(a, b)
-                // can differ from Equals(b, a); argument order matters to callers such as Distinct
-                // or Except. WorkPaid must not be null on y here, or Equals throws.
+                // With isNotOverrideNNCodes set, an "NN" episode on either side is never equal.
                 return _isNotOverrideNNCodes ? 
-                    (!y.WorkPaid.Equals("NN") && x.RostDate == y.RostDate && x.UnitID == y.UnitID && x.StaffID == y.StaffID && x.RowNumber == y.RowNumber) :
+                    (x.WorkPaid != "NN" && y.WorkPaid != "NN" && x.RostDate == y.RostDate && x.UnitID == y.UnitID && x.StaffID == y.StaffID && x.RowNumber == y.RowNumber) :
                     (x.RostDate == y.RostDate && x.UnitID == y.UnitID && x.StaffID == y.StaffID && x.RowNumber == y.RowNumber);
 
             }
@@ -1411,7 +1406,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
             /// <summary>
             /// Sets the flag only when nothing has been recorded since loading. For a single added
             /// note, it is set only if no other note in the list is also Added, so a second new
-            /// note does not set it. A batch (newNote null) sets it if any note is Added.
+            /// note does not set it, even when both are unsaved with ID 0. A batch (newNote null) sets it if any note is Added.
             /// </summary>
             private void ControlNoteOnlyChanged(AdjustmentNote newNote)
             {
@@ -1419,7 +1414,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 {
                     if (newNote != null && newNote.State == ObjectState.Added)
                     {
-                        if (!_notes.Any(n => n.ID != newNote.ID && n.State == ObjectState.Added))
+                        if (!_notes.Any(n => !ReferenceEquals(n, newNote) && n.State == ObjectState.Added))
                         {
                             _isNoteOnlyChanged = true;
                         }

@@ -109,7 +109,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
         }
 
         /// <summary>
-        /// Hashes the name, so filters with equal IDs but different names can hash differently.
+        /// Hashes the ID, the only field that Equals compares.
         /// </summary>
         public int GetHashCode(ScheduleFilter obj)
         {
@@ -118,7 +118,7 @@ namespace PelsaVik.Core.CommonTypes.Schedules
                 throw new ArgumentNullException(nameof(obj));
             }
 
-            return obj.ToString().ToLower().GetHashCode();
+            return obj.ID.GetHashCode();
         }
 
         #endregion Icomparer and IEqualityComparer members

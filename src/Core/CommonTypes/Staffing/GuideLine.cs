@@ -311,7 +311,9 @@ namespace PelsaVik.Core.CommonTypes.Staffing
         [DataContract]
         public enum StaffingPlanSnap
         {
+            [EnumMember]
             DraftSnapshot = 0,
+            [EnumMember]
             ActualSnapshot = 1
         }
 

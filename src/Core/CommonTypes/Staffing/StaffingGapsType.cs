@@ -13,18 +13,22 @@ namespace PelsaVik.Core.CommonTypes.Staffing
 		/// <summary>
 		/// Not set
 		/// </summary>
+		[EnumMember]
 		None = 0,
 		/// <summary>
 		/// Staffing gaps only
 		/// </summary>
+		[EnumMember]
 		StaffingGapsOnly = 1,
 		/// <summary>
 		/// Staffing plan only
 		/// </summary>
+		[EnumMember]
 		StaffingPlanOnly = 2,
 		/// <summary>
 		/// Staffing detail
 		/// </summary>
+		[EnumMember]
 		StaffingDetail = 3,
 	}
 }

@@ -135,10 +135,7 @@ namespace PelsaVik.Core.CommonTypes.Staffing
 
         #region Public Properties
 
-        /// <summary>
-        /// No DataMember is set, so this property is not part of the data contract and is lost when
-        /// the object is transmitted.
-        /// </summary>
+        [DataMember]
         public Placements Placement { get; set; }
 
         #endregion Public Properties

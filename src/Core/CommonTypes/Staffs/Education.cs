@@ -41,7 +41,7 @@ namespace PelsaVik.Core.CommonTypes.Staffs {
 		/// 0.00; 123456.78 fits.
 		/// </summary>
 		[DataMember]
-		[Validation (LengthPattern = @"^.{1,9}$", Format = "0.00", FormatPattern = @"\d{1,6}\.{0,1}\d{0,2}", AllowCharsPattern = "^[0-9]|\\.$")]
+		[Validation (LengthPattern = @"^.{1,9}$", Format = "0.00", FormatPattern = @"^\d{1,6}\.{0,1}\d{0,2}$", AllowCharsPattern = "^[0-9]|\\.$")]
 		public decimal NNumber { get; set; }
 
 		/// <summary>

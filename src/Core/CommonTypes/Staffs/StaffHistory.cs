@@ -104,7 +104,7 @@ namespace PelsaVik.Core.CommonTypes.Staffs
         /// <value>The hired fte.</value>
         [DataMember]
         [Validation(LengthPattern = "^.{0,4}$",
-                    Format = "0.00", FormatPattern = "^\\d{1,1}.?\\d{0,2}$",
+                    Format = "0.00", FormatPattern = "^\\d{1,1}\\.?\\d{0,2}$",
                     AllowCharsPattern = "^[0-9]|\\.$")]
         public decimal HiredFte { get; set; }
 
@@ -114,7 +114,7 @@ namespace PelsaVik.Core.CommonTypes.Staffs
         /// <value>The rate hr.</value>
         [DataMember]
         [Validation(LengthPattern = "^.{0,6}$",
-                Format = "##0.00", FormatPattern = "^\\d{1,3}.?\\d{0,2}$",
+                Format = "##0.00", FormatPattern = "^\\d{1,3}\\.?\\d{0,2}$",
                 AllowCharsPattern = "^[0-9]|\\.$")]
         public decimal RateHr { get; set; }
 

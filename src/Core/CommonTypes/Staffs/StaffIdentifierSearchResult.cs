@@ -19,10 +19,11 @@ namespace PelsaVik.Core.CommonTypes.Staffs {
 
 		/// <summary>
 		/// A null TerminationDate counts as never terminated; a date of today still counts as
-		/// employed until the day is over.
+		/// employed until the day is over. The private setter ignores the value read back, which is
+		/// always recomputed from TerminationDate.
 		/// </summary>
 		[DataMember]
-		public bool IsEmployeeNotFired => TerminationDate.GetValueOrDefault(DateTime.MaxValue) >= DateTime.Today;
+		public bool IsEmployeeNotFired { get => TerminationDate.GetValueOrDefault(DateTime.MaxValue) >= DateTime.Today; private set { } }
 
 		[DataMember]
 		public string EmployeeID { get; set; }

@@ -94,9 +94,9 @@ namespace PelsaVik.Core.CommonTypes.Staffs
             // EmNumber must not be null here, or ToCharArray throws.
             char[] attrArray = this.EmNumber.ToCharArray();
 
-            // The leading digit puts primary employments first: "0" for primary, "1" for the rest.
-            // Because of this prefix the parsed number never loses a digit.
-            System.Text.StringBuilder attrNum = new System.Text.StringBuilder(((this.IsPrimary == false) ? "1" : "0"), attrArray.Length + 1);
+            // The leading "1" keeps every digit of the parsed number; primary employments are
+            // moved below the rest at the end.
+            System.Text.StringBuilder attrNum = new System.Text.StringBuilder("1", attrArray.Length + 1);
 
             for (int i = 0; i < attrArray.Length; i++)
             {
@@ -106,9 +106,12 @@ namespace PelsaVik.Core.CommonTypes.Staffs
             }
 
             // Each character adds two or three digits. From about five characters of EmNumber the
-            // string goes past int.MaxValue and int.Parse throws OverflowException. An empty
-            // EmNumber yields 0 or 1.
-            return int.Parse(attrNum.ToString());
+            // string goes past int.MaxValue, and the value is capped there. An empty non-primary
+            // EmNumber yields 1; a primary one yields a value at or below 0, before every other.
+            int value;
+            if (!int.TryParse(attrNum.ToString(), out value))
+                value = int.MaxValue;
+            return (this.IsPrimary == false) ? value : value - int.MaxValue;
         }
 
         #endregion

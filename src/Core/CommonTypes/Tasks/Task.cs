@@ -92,8 +92,8 @@ namespace PelsaVik.Core.CommonTypes.Tasks {
                 throw new ArgumentNullException("obj");
             }
 
-            // The hash uses the case-folded Code from ToString, not the ID used by Equals.
-            return obj.ToString().ToLower().GetHashCode();
+            // The hash uses the ID, as Equals does.
+            return obj.ID.GetHashCode();
         }
 
         #endregion

@@ -13,10 +13,10 @@ namespace PelsaVik.Core.CommonTypes.Tasks {
         #region ITaskSegment Members
 
         /// <summary>
-        /// Getter only, so only the constructor sets it.
+        /// Set by the constructor; the private setter lets a serializer read it back.
         /// </summary>
         [DataMember]
-        public EpisodeTypeEnum EpisodeType { get; }
+        public EpisodeTypeEnum EpisodeType { get; private set; }
 
         #endregion
 

@@ -84,17 +84,20 @@ namespace PelsaVik.Core.CommonTypes.BusinessLayer.PIE
             {
                 if (_procedureList == null)
                 {
-                    _procedureList = new Dictionary<string, string>();
-                    _procedureList.Add(cHrImport, "PIMPORT");
-                    _procedureList.Add(cPayExport, "PTEXP");
-                    _procedureList.Add(cPear, "PTEXPPEAR");
-                    _procedureList.Add(cPieSleep, "PIESLEEP");
-                    _procedureList.Add(cRtExport, "RTEXP");
-                    _procedureList.Add(cTaImport, "TAIMPORT");
+                    // The table is filled before it is published, so another thread never sees it
+                    // part-filled.
+                    var procedureList = new Dictionary<string, string>();
+                    procedureList.Add(cHrImport, "PIMPORT");
+                    procedureList.Add(cPayExport, "PTEXP");
+                    procedureList.Add(cPear, "PTEXPPEAR");
+                    procedureList.Add(cPieSleep, "PIESLEEP");
+                    procedureList.Add(cRtExport, "RTEXP");
+                    procedureList.Add(cTaImport, "TAIMPORT");
                     // This entry maps to its own key text, unlike the others.
-                    _procedureList.Add(cFsplit, cFsplit);
-                    _procedureList.Add(cWorkloadLink, "WKLINK");
-                    _procedureList.Add(cHrTalkExport, "HREXP");
+                    procedureList.Add(cFsplit, cFsplit);
+                    procedureList.Add(cWorkloadLink, "WKLINK");
+                    procedureList.Add(cHrTalkExport, "HREXP");
+                    _procedureList = procedureList;
 
                 }
 

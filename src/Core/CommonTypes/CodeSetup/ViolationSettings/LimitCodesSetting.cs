@@ -8,6 +8,8 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup.ViolationSettings
     /// The period, calculation type, empty-day flag and FTE bounds are not data members. They are
     /// not sent in data-contract serialization.
     /// </summary>
+    [System.Serializable]
+    [DataContract]
     public class LimitCodesSetting : ViolationSettingBase
     {
         /// <summary>
