@@ -154,6 +154,9 @@ namespace PelsaVik.Tests
             Assert.Equal((true, 0m, 1.99m, FromToDateCondition.And), (banking.StaffFteFilter, banking.MinFte, banking.MaxFte, banking.FromToCondition));
             banking.Units = new List<int> { 3 };
             Assert.False(banking.AllUnits);
+
+            var option = Contracts.RoundTrip(new FormSetupOption(FormSetupOptions.PID_TEAMSCHEDULEOPTIONS));
+            Assert.Equal(FormSetupOptions.PID_TEAMSCHEDULEOPTIONS, option.Option);
         }
 
         [Fact]
@@ -217,6 +220,17 @@ namespace PelsaVik.Tests
             report.SetProperty(new ReportProperty { Property = "ORDER", Value = xml });
             Assert.Equal(2, report.GetCodeOrdering("ORDER").Count);
             Assert.Null(report.GetCodeOrdering(null));
+
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            try
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                Assert.Equal(3, MemorizedReport.GetCodeOrderingFromXMLString(xml, false)[0].SelectedObjects[0].LinkedID);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
         }
 
         [Fact]
@@ -261,6 +275,9 @@ namespace PelsaVik.Tests
             Assert.Equal(new[] { true, false }, grid[0]);
             Assert.Equal(new[] { true, true }, grid[1]);
             Assert.Null(parameter.GetListParametersFromArrayXML("Missing", bool.Parse));
+            Assert.Null(parameter.GetParametersFromArrayXML("Portal", 9, s => s));
+            parameter.SetParameterToXML(typeof(int), "VAR9", "9");
+            Assert.Equal(9, parameter.GetParametersFromArrayXML("VAR9", int.Parse));
         }
 
         [Fact]
@@ -287,6 +304,7 @@ namespace PelsaVik.Tests
             var endOnly = new TimeTrack { ActualEndDate = Day.AddHours(17) };
             Assert.Equal(1, endOnly.CompareTo(new TimeTrack { ActualEndDate = Day.AddHours(16), ActualStartDate = Day }));
             Assert.Equal(0, endOnly.CompareTo(new TimeTrack()));
+            Assert.Equal(0, new TimeTrack { SubmittedEndDate = Day }.CompareTo(endOnly));
         }
 
         private static MemorizedView View()

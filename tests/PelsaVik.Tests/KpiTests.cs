@@ -78,6 +78,7 @@ namespace PelsaVik.Tests
             Assert.Equal("#808080", AuxiliaryCustomRecordBase.DefaultColor);
             Assert.Equal("#FF8000", new ColumnSetting(Color.FromArgb(255, 128, 0)).ColumnColor);
             Assert.Equal("#000000", new ColumnSetting(Color.FromArgb(0, 0, 0, 0)).ColumnColor);
+            Assert.Equal("#FF8000", Contracts.RoundTrip(new ColumnSetting(Color.FromArgb(255, 128, 0))).ColumnColor);
         }
 
         [Fact]
@@ -186,6 +187,12 @@ namespace PelsaVik.Tests
             Assert.False(trends.DeleteColumn(2));
             Assert.Equal(new[] { 0, 1 }, trends.TrendColumns.Select(c => c.Ordering));
             Assert.False(new KPIStaffingTrends().DeleteColumn(0));
+
+            var allDeleted = new KPIStaffingTrends();
+            allDeleted.AddColumn(new KPIStaffingTrendColumnFTE());
+            allDeleted.TrendColumns.First().State = ObjectState.Deleted;
+            allDeleted.AddColumn(new KPIStaffingTrendColumnShift());
+            Assert.Equal(2, allDeleted.TrendColumns.Count);
         }
 
         [Fact]
@@ -206,6 +213,7 @@ namespace PelsaVik.Tests
         {
             var performance = new KPIUnitPerformance("db") { GraphRecords = new List<GraphRecord> { new GraphRecord(RecordType.Trended, 4) } };
             var performanceCopy = performance.Clone<KPIUnitPerformance>(true);
+            Assert.Equal(3, Contracts.RoundTrip(new KPIUnitPerformance.ProductivityCustomColumn { ColumnNo = 3 }).ColumnNo);
             Assert.NotSame(performance.GraphRecords[0], performanceCopy.GraphRecords[0]);
             Assert.Equal(("db", 4), (performanceCopy.DatabaseName, performanceCopy.GraphRecords[0].UnitIDs[0]));
 

@@ -166,6 +166,8 @@ namespace PelsaVik.Tests
             Assert.Equal((8, "E", "n", ESSStatus.Hold, Stage.Late, 2), (requestBack.ID, requestBack.Code, requestBack.Note, requestBack.Status, requestBack.NStage, requestBack.GroupID));
             Assert.Equal(new byte[] { 1, 2 }, requestBack.RowVersion.ToArray());
             Assert.Equal("E", requestBack.ReplacedWorkEpisode.Code);
+            var deleted = Contracts.RoundTrip(new DeletedAdjustment(11, Day));
+            Assert.Equal((11, Day), (deleted.ScheduleID, deleted.RostDate));
         }
 
         [Fact]
@@ -321,9 +323,10 @@ namespace PelsaVik.Tests
             Assert.Throws<ArgumentNullException>(() => new EssRequestRostDateEnteredCodeComparer().GetHashCode(null));
             Assert.True(a.Equals(b, c));
             Assert.False(a.Equals(b, null));
-            Assert.Equal(new EssRequestRostDateGroupIDComparer().GetHashCode(a), new EssRequestRostDateGroupIDComparer().GetHashCode(b));
+            var saved = new EssRequest { ID = 8, RostDate = Day, GroupID = 1 };
+            Assert.Equal(new EssRequestRostDateGroupIDComparer().GetHashCode(a), new EssRequestRostDateGroupIDComparer().GetHashCode(saved));
             Assert.Equal(new EssRequestRostDateEnteredCodeComparer().GetHashCode(a), new EssRequestRostDateEnteredCodeComparer().GetHashCode(c));
-            Assert.Equal(a.GetHashCode(a), a.GetHashCode(c));
+            Assert.Equal(a.GetHashCode(a), a.GetHashCode(saved));
         }
 
         [Fact]

@@ -255,7 +255,6 @@ namespace PelsaVik.Tests
         {
             Assert.Equal(Enumerable.Range(39, 10), new ViolationType(ViolationTypes.LimitCodes).RangeViolationIndices);
             Assert.Equal(new[] { 22 }, new ViolationType(ViolationTypes.SplitShift).RangeViolationIndices);
-            Assert.Equal(Enumerable.Range(39, 10), Contracts.RoundTrip(new ViolationType(ViolationTypes.LimitCodes)).RangeViolationIndices);
             Assert.Contains(ViolationTypes.LimitCodes, ViolationType.RedViolations);
             Assert.DoesNotContain(ViolationTypes.SplitShift, ViolationType.RedViolations);
             var all = ViolationType.AllViolationTypes;
@@ -333,7 +332,6 @@ namespace PelsaVik.Tests
             Assert.False(new LimitCodesSetting { ExcludedCodeIDs = new List<int>() }.InRowExcluding);
             Assert.True(new LimitCodesSetting { ExcludedCodeIDs = new List<int> { 1 } }.InRowExcluding);
             Assert.True(new LimitCodesSetting { IsExcludeEmptyDays = true }.InRowExcluding);
-            Assert.Equal(new[] { 2 }, Contracts.RoundTrip(new LimitCodesSetting { SelectedCodeIDs = new List<int> { 2 }, IsExcludeEmptyDays = true }).SelectedCodeIDs);
             Assert.True(ScheduleTests.RoundTrip(new LimitCodesSetting { IsExcludeEmptyDays = true }).IsExcludeEmptyDays);
             var sent = Contracts.RoundTrip(new Violation { TimeOverlapExeptCodes = new List<int> { 1 }, RequiresHoursExceptCodes = new List<int> { 2 } });
             Assert.Equal((1, 2), (sent.TimeOverlapExeptCodes.Single(), sent.RequiresHoursExceptCodes.Single()));

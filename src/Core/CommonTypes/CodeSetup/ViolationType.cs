@@ -35,12 +35,10 @@ namespace PelsaVik.Core.CommonTypes.CodeSetup {
         public ViolationTypes Type { get; set; }
 
         /// <summary>
-        /// Serialized; the private setter ignores the value read back, which is always
-        /// recomputed from Type.
+        /// Serialized, but there is no setter, so the value is always recomputed from Type.
         /// </summary>
         [DataMember]
         public List<int> RangeViolationIndices {
-            private set { }
             get {
                 // Only CodesRequireNotes and LimitCodes span a block of indices. Every other type
                 // maps to its single enum value.

@@ -15,7 +15,8 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
         }
 
         /// <summary>
-        /// Read-only, so the parameterless constructor always leaves Option at its default value.
+        /// Set by the constructor that takes options; the parameterless constructor leaves Option at
+        /// its default value.
         /// </summary>
         private FormSetupOptions _option;
         public FormSetupOption(FormSetupOptions options)

@@ -162,18 +162,18 @@ namespace PelsaVik.Core.CommonTypes.Schedules
         #region Serialized Child Classes
 
         /// <summary>
-        /// Both properties are get-only, so they are assigned only in the constructor and cannot be
-        /// changed afterwards.
+        /// Both properties have private setters, so they are assigned only in the constructor, or by
+        /// a serializer reading them back, and cannot be changed afterwards.
         /// </summary>
         [Serializable]
         [DataContract]
         public class DeletedAdjustment : PolyObject
         {
             [DataMember]
-            public int ScheduleID { get; }
+            public int ScheduleID { get; private set; }
 
             [DataMember]
-            public DateTime RostDate { get; }
+            public DateTime RostDate { get; private set; }
 
             public DeletedAdjustment(int scheduleID, DateTime rostDate)
             {
