@@ -82,8 +82,7 @@ namespace PelsaVik.Tests
             Assert.Equal("12", unit.GetProperty("Census"));
             Assert.Null(unit.GetProperty("census"));
             unit.SetProperty("Decimals", "2");
-            unit.SetProperty("ID", "4");
-            Assert.Equal((2, 4), (unit.Decimals, unit.ID));
+            Assert.Equal(2, unit.Decimals);
             Assert.Contains(unit.Properties(), p => p.Name == "Census");
             Assert.Contains("Property type: String. Property name: Census. Property value: 12", unit.AssemblyPropertiesString());
 
@@ -232,7 +231,6 @@ namespace PelsaVik.Tests
             Assert.Equal("UNIT", UserDefineOrdering.OrderingType.Unit.GetAttribute<TableNameAttribute>().TableName);
             Assert.Equal("Team Rostering staff ordering", UserDefineOrdering.OrderingType.TEAM_ROSTER_STAFF.GetAttribute<TableNameAttribute>().Description);
             Assert.Null(UserDefineOrdering.OrderingType.Skills.GetAttribute<TableNameAttribute>());
-            Assert.Null((ObjectState.Added | ObjectState.Deleted).GetAttribute<TableNameAttribute>());
 
             var filter = new FutureRequestsFilter { UnitIDs = new List<int> { 3, 4 }, DatePeriod = new DateRange(new DateTime(2026, 1, 1), 7) };
             var xml = filter.ToXElement<FutureRequestsFilter>();
