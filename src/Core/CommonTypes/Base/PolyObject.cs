@@ -900,8 +900,10 @@ namespace PelsaVik.Core.CommonTypes.Base
                     {
                         IComparer<T> comparerByPropertyInfo = comparerClass.GetComparer(propertyName, direction);
                         items.Sort(comparerByPropertyInfo);
-                        for (int i = 0; items != this.Items && i < items.Count; i++)
-                            this.Items[i] = items[i];
+                        // A sorted copy is written back into the caller's list.
+                        if (items != this.Items)
+                            for (int i = 0; i < items.Count; i++)
+                                this.Items[i] = items[i];
                         // Bound views are told to refresh.
                         ResetBindings();
                     }

@@ -1406,7 +1406,8 @@ namespace PelsaVik.Core.CommonTypes.Schedules
             /// <summary>
             /// Sets the flag only when nothing has been recorded since loading. For a single added
             /// note, it is set only if no other note in the list is also Added, so a second new
-            /// note does not set it, even when both are unsaved with ID 0. A batch (newNote null) sets it if any note is Added.
+            /// note does not set it, even when both are unsaved with ID 0. A batch (newNote null)
+            /// sets it if any note is Added.
             /// </summary>
             private void ControlNoteOnlyChanged(AdjustmentNote newNote)
             {
