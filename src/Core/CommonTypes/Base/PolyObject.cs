@@ -789,18 +789,13 @@ namespace PelsaVik.Core.CommonTypes.Base
                     }
                 }
 
-                var memTypes =
-                    new List<MemberTypes>(new[]
-                        {
-                            MemberTypes.Field, MemberTypes.Property
-                        });
                 var retValFields = type.GetFields().ToList();
 
                 if (retValFields != null && retValFields.Any())
                 {
                     // GetFields returns public fields only, so private backing fields are reached
                     // only through the property copy above.
-                    foreach (FieldInfo fi in retValFields.Where(f => !f.IsStatic && memTypes.Contains(f.MemberType)))
+                    foreach (FieldInfo fi in retValFields.Where(f => !f.IsStatic))
                     {
                         // copy all public fields only
                         fi.SetValue(retVal, fi.GetValue(this));

@@ -89,7 +89,7 @@ namespace PelsaVik.Core.CommonTypes.Common
             {
                 // Matching is on the upper-cased input, so "m" and "M" both give "Male";
                 // SingleOrDefault would throw if two entries shared a character.
-                result = Genders.Where(genderInfo => genderInfo.GenderChar.ToString() == gender.ToString().ToUpper())
+                result = Genders.Where(genderInfo => genderInfo.GenderChar == gender.ToUpper())
                                 .Select(genderInfo => genderInfo.Gender)
                                 .SingleOrDefault();
             }
@@ -104,9 +104,9 @@ namespace PelsaVik.Core.CommonTypes.Common
                 // later reads.
                 return new List<GenderInfo>
                 {
-                    new GenderInfo { GenderChar = cGenderMaleChar, GenderString = cGenderMaleChar.ToString(), Gender = cGenderMale },
-                    new GenderInfo { GenderChar = cGenderFemaleChar, GenderString = cGenderFemaleChar.ToString(), Gender = cGenderFemale },
-                    new GenderInfo { GenderChar = cGenderUnspecifiedChar, GenderString = cGenderUnspecifiedChar.ToString(), Gender = cGenderUnspecified }
+                    new GenderInfo { GenderChar = cGenderMaleChar, GenderString = cGenderMaleChar, Gender = cGenderMale },
+                    new GenderInfo { GenderChar = cGenderFemaleChar, GenderString = cGenderFemaleChar, Gender = cGenderFemale },
+                    new GenderInfo { GenderChar = cGenderUnspecifiedChar, GenderString = cGenderUnspecifiedChar, Gender = cGenderUnspecified }
                 };
             }
         }

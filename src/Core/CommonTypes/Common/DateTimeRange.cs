@@ -197,11 +197,11 @@ namespace PelsaVik.Core.CommonTypes.Common {
             TimeSpan? result = null;
             if (Intersects(other)) {
                 // Takes the later of the two starts and the earlier of the two ends.
-                var typeStart = other.StartDate > _startInitial ? other.StartDate : _startInitial;
-                var typeEnd = other.EndDate < _endInitial ? other.EndDate : _endInitial;
+                var overlapStart = other.StartDate > _startInitial ? other.StartDate : _startInitial;
+                var overlapEnd = other.EndDate < _endInitial ? other.EndDate : _endInitial;
 
-                if (typeEnd >= typeStart)
-                    result = typeEnd - typeStart;
+                if (overlapEnd >= overlapStart)
+                    result = overlapEnd - overlapStart;
             }
             return result;
         }

@@ -170,9 +170,9 @@ namespace PelsaVik.Core.CommonTypes.DatabaseContextConfig {
       }
     }
     /// <summary>
-    /// Defaults to 16, the same as ContextProperty.cDefaultColor.
+    /// Defaults to ContextProperty.cDefaultColor.
     /// </summary>
-    [ConfigurationProperty("contextColor", DefaultValue = 16, IsRequired = false)]
+    [ConfigurationProperty("contextColor", DefaultValue = ContextProperty.cDefaultColor, IsRequired = false)]
     public Int32 ContextColor {
       get {
         return (Int32)base["contextColor"];

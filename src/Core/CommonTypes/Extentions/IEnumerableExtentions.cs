@@ -153,7 +153,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
             {
                 // Null strings in the collection are joined as empty text, so {"a", null, "b"}
                 // gives "a,,b".
-                result = collection.Select(obj => obj).Aggregate((first, second) => first + cDefaultIDSequenceSeparator + second);
+                result = collection.Aggregate((first, second) => first + cDefaultIDSequenceSeparator + second);
             }
 
             return result;
@@ -173,7 +173,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
             {
                 if (string.IsNullOrEmpty(separator)) separator = cDefaultIDSequenceSeparator;
 
-                result = collection.Select(obj => obj).Aggregate((first, second) => first + separator + second);
+                result = collection.Aggregate((first, second) => first + separator + second);
             }
 
             return result;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using ScheduleSchedule = PelsaVik.Core.CommonTypes.Schedules.Schedule;
+using Schedule = PelsaVik.Core.CommonTypes.Schedules.Schedule;
 
 namespace PelsaVik.Core.CommonTypes.Extentions
 {
@@ -17,7 +17,7 @@ namespace PelsaVik.Core.CommonTypes.Extentions
         /// </summary>
         /// <param name="schedules"></param>
         /// <returns></returns>
-        public static List<ScheduleSchedule> ReplaceSchDaysToAdjustments(this List<ScheduleSchedule> schedules)
+        public static List<Schedule> ReplaceSchDaysToAdjustments(this List<Schedule> schedules)
         {
             // A null or empty list is returned unchanged; every step below edits the passed list
             // and its episodes in place.
@@ -26,12 +26,12 @@ namespace PelsaVik.Core.CommonTypes.Extentions
                 // Only SA schedules that are modified, not deleted and have at least one work
                 // episode take part; the state checks use bit masks, so combined flags still
                 // match.
-                foreach (ScheduleSchedule sa in schedules.Where(s => s.Code.CompareTo(ScheduleSchedule.ScheduleCodesEnum.SA.ToString()) == 0 && (s.State & Base.PolyObject.ObjectState.Modified) == Base.PolyObject.ObjectState.Modified && (s.State & Base.PolyObject.ObjectState.Deleted) != Base.PolyObject.ObjectState.Deleted && s.WorkEpisodes != null && s.WorkEpisodes.Count > 0))
+                foreach (Schedule sa in schedules.Where(s => s.Code.CompareTo(Schedule.ScheduleCodesEnum.SA.ToString()) == 0 && (s.State & Base.PolyObject.ObjectState.Modified) == Base.PolyObject.ObjectState.Modified && (s.State & Base.PolyObject.ObjectState.Deleted) != Base.PolyObject.ObjectState.Deleted && s.WorkEpisodes != null && s.WorkEpisodes.Count > 0))
                 {
                     // Dates of newly added adjustment episodes mark the days that were edited;
                     // Distinct keeps a day with several new adjustments from being processed
                     // twice.
-                    List<DateTime> rostDates = sa.WorkEpisodes.Where(w => w.EpisodeType == ScheduleSchedule.WorkEpisode.EpisodeTypeEnum.Adjustment && (w.State & Base.PolyObject.ObjectState.Added) == Base.PolyObject.ObjectState.Added).Select(a => a.RostDate).Distinct().ToList();
+                    List<DateTime> rostDates = sa.WorkEpisodes.Where(w => w.EpisodeType == Schedule.WorkEpisode.EpisodeTypeEnum.Adjustment && (w.State & Base.PolyObject.ObjectState.Added) == Base.PolyObject.ObjectState.Added).Select(a => a.RostDate).Distinct().ToList();
                     // The list from ToList is never null, so this test only skips schedules with
                     // no added adjustments.
                     if (!rostDates.IsNullOrEmpty())
@@ -41,12 +41,12 @@ namespace PelsaVik.Core.CommonTypes.Extentions
                             // ToList takes a snapshot of the day's episodes, because the loop body
                             // adds to sa.WorkEpisodes and changing a list while enumerating it
                             // would throw.
-                            foreach (ScheduleSchedule.WorkEpisode workEpisode in sa.WorkEpisodes.Where(d => d.RostDate.Date == rostDate.Date && d.EpisodeType == ScheduleSchedule.WorkEpisode.EpisodeTypeEnum.SchDay && d.State == Base.PolyObject.ObjectState.Unchanged).ToList())
+                            foreach (Schedule.WorkEpisode workEpisode in sa.WorkEpisodes.Where(d => d.RostDate.Date == rostDate.Date && d.EpisodeType == Schedule.WorkEpisode.EpisodeTypeEnum.SchDay && d.State == Base.PolyObject.ObjectState.Unchanged).ToList())
                             {
                                 // Each unchanged work episode on an edited day is copied as an
                                 // added adjustment with a new negative ID; its notes are copied
                                 // into a new list so the two episodes do not share one.
-                                sa.WorkEpisodes.Add(new ScheduleSchedule.WorkEpisode(ScheduleSchedule.WorkEpisode.EpisodeTypeEnum.Adjustment
+                                sa.WorkEpisodes.Add(new Schedule.WorkEpisode(Schedule.WorkEpisode.EpisodeTypeEnum.Adjustment
                                     , workEpisode.Notes.IsNotNull() ? workEpisode.Notes.ToList() : null)
                                 {
                                     ID = Base.RandomIDGenerator.GenerateNegativeID(),
@@ -90,26 +90,26 @@ namespace PelsaVik.Core.CommonTypes.Extentions
         /// </summary>
         /// <param name="schedules"></param>
         /// <returns></returns>
-        public static List<ScheduleSchedule> RemoveSecondLineScheduleWithoutFirstLine(this List<ScheduleSchedule> schedules)
+        public static List<Schedule> RemoveSecondLineScheduleWithoutFirstLine(this List<Schedule> schedules)
         {
             // A null or empty list is returned as it is.
             if (!schedules.IsNullOrEmpty())
             {
                 // Cheap early exit: if no schedule is a second line there is nothing to remove.
-                if (schedules.Any(s => s.RowNum == ScheduleSchedule.RowNumber.SecondLine))
+                if (schedules.Any(s => s.RowNum == Schedule.RowNumber.SecondLine))
                 {
                     // Lines are paired by staff and group; a group holding a second line but no
                     // first line is orphaned.
                     foreach (var scheduleGroup in schedules.GroupBy(schedule => new { staffId = schedule.StaffID, groupId = schedule.GroupID }).Select(schedulesByLines => new { id = schedulesByLines.Key, Items = schedulesByLines }))
                     {
-                        if (scheduleGroup.Items.Any(s => s.RowNum == ScheduleSchedule.RowNumber.SecondLine))
+                        if (scheduleGroup.Items.Any(s => s.RowNum == Schedule.RowNumber.SecondLine))
                         {
-                            if (!scheduleGroup.Items.Any(s => s.RowNum == ScheduleSchedule.RowNumber.FirstLine))
+                            if (!scheduleGroup.Items.Any(s => s.RowNum == Schedule.RowNumber.FirstLine))
                             {
                                 // Only the first second line found in each orphaned group is
                                 // removed; any further second lines in that group stay in the
                                 // list.
-                                ScheduleSchedule schToDel = scheduleGroup.Items.FirstOrDefault(ss => ss.RowNum == ScheduleSchedule.RowNumber.SecondLine);
+                                Schedule schToDel = scheduleGroup.Items.FirstOrDefault(ss => ss.RowNum == Schedule.RowNumber.SecondLine);
 
                                 if (schToDel != null)
                                 {

@@ -4,7 +4,6 @@ using System.IO;
 using System.Text;
 using System.Reflection;
 using System.Xml.Linq;
-using DataContractSerializer = System.Runtime.Serialization.DataContractSerializer;
 using System.Runtime.Serialization;
 
 namespace PelsaVik.Core.CommonTypes.Extentions

@@ -104,7 +104,7 @@ namespace PelsaVik.Core.CommonTypes.PolyAssemblyInfo
             if (ver != null && ver.Minor > 0)
             {
                 result = string.Format("{0}.{1}.{2}{3}.{4}",
-                                       ver.Major.ToString(), ver.Minor.ToString("00"), GetVersionSP(ver.Build).ToString(), GetVersionUpdate(ver.Build), ver.Revision.ToString("0000"));
+                                       ver.Major.ToString(), ver.Minor.ToString("00"), GetVersionSP(ver.Build), GetVersionUpdate(ver.Build), ver.Revision.ToString("0000"));
             }
 
             return result;

@@ -59,16 +59,16 @@ namespace PelsaVik.Core.CommonTypes.Utils
 
                         // The first period can begin before beginDate, so its chunk is clipped to
                         // start at beginDate.
-                        var localersBeg = periodStartPeriod.CompareTo(beginDate) > 0 ? periodStartPeriod : beginDate;
+                        var localBegin = periodStartPeriod.CompareTo(beginDate) > 0 ? periodStartPeriod : beginDate;
                         var localEnd = periodStartPeriod.AddDays(cPeriodLenght - 1).CompareTo(endDate) < 0
                             ? periodStartPeriod.AddDays(cPeriodLenght - 1)
                             : endDate;
                         // Inclusive day count divided by the chunk length, rounded up. For
                         // example, 28 days with rangeLength 7 gives 4 chunks and 10 days gives 2.
-                        var countOfRanges = (int)Math.Ceiling(((double)((localEnd.Date.Subtract(localersBeg.Date).Days + 1)) / rangeLength));
+                        var countOfRanges = (int)Math.Ceiling(((double)((localEnd.Date.Subtract(localBegin.Date).Days + 1)) / rangeLength));
                         for (int i = 0; i < countOfRanges; i++)
                         {
-                            var begin = localersBeg.AddDays(rangeLength * i);
+                            var begin = localBegin.AddDays(rangeLength * i);
                             if (rangeLength == Int32.MinValue)
                                 throw new ArgumentOutOfRangeException("rangeLength",
                                     "input must be greater than Int32.MinValue");
