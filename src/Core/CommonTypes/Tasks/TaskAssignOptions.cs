@@ -1,5 +1,4 @@
 using System;
-using System.Threading.Tasks;
 
 namespace PelsaVik.Core.CommonTypes.Tasks
 {
@@ -55,27 +54,27 @@ namespace PelsaVik.Core.CommonTypes.Tasks
                 {
                     // The Prev flags point at the day before. For example, SelectedDate 10th with
                     // IsPrevAM gives 07:00 on the 9th.
-                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(7 /* AM segment start */));
+                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(Task.cAMSegmentStart));
                 }
                 else if (IsPrevPM)
                 {
-                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(15 /* PM segment start */));
+                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(Task.cPMSegmentStart));
                 }
                 else if (IsPrevNight)
                 {
-                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(23 /* night segment start */));
+                    start = this.SelectedDate.Date.AddDays(-1).Add(TimeSpan.FromHours(Task.cNightSegmentStart));
                 }
                 else if (IsMainAM)
                 {
-                    start = start.Add(TimeSpan.FromHours(7 /* AM segment start */));
+                    start = start.Add(TimeSpan.FromHours(Task.cAMSegmentStart));
                 }
                 else if (IsMainPM)
                 {
-                    start = start.Add(TimeSpan.FromHours(15 /* PM segment start */));
+                    start = start.Add(TimeSpan.FromHours(Task.cPMSegmentStart));
                 }
                 else if (IsMainNight)
                 {
-                    start = start.Add(TimeSpan.FromHours(23 /* night segment start */));
+                    start = start.Add(TimeSpan.FromHours(Task.cNightSegmentStart));
                 }
 
                 return start;
@@ -95,15 +94,15 @@ namespace PelsaVik.Core.CommonTypes.Tasks
                 if (IsMainNight)
                 {
                     // 23 + 8 = 31 hours, so the night segment ends at 07:00 the next day.
-                    end = end.AddHours(23 + Task.cSegmentDuration);
+                    end = end.AddHours(Task.cNightSegmentStart + Task.cSegmentDuration);
                 }
                 else if (IsMainPM)
                 {
-                    end = end.AddHours(15 + Task.cSegmentDuration);
+                    end = end.AddHours(Task.cPMSegmentStart + Task.cSegmentDuration);
                 }
                 else if (IsMainAM)
                 {
-                    end = end.AddHours(7 + Task.cSegmentDuration);
+                    end = end.AddHours(Task.cAMSegmentStart + Task.cSegmentDuration);
                 }
 
                 return end;
