@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Linq;
 using PelsaVik.Core.CommonTypes.Schedules;
 using PelsaVik.Core.CommonTypes.Staffs;
-using Employee = PelsaVik.Core.CommonTypes.Staffs.Staff;
 using Unit = PelsaVik.Core.CommonTypes.Hierarchy.Unit;
 using PelsaVik.Core.CommonTypes.Extentions;
 using PelsaVik.Core.CommonTypes.Common;
@@ -87,7 +86,7 @@ namespace PelsaVik.Core.CommonTypes.DWStaffing {
 
         private static string GetContactField(
                                     ContactType contactType,
-                                    Employee.Address stfAddr) {
+                                    Staff.Address stfAddr) {
 
             // Unhandled contact types return an empty string, which the caller skips.
             var contactValue = string.Empty;

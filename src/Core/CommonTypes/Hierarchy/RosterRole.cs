@@ -10,7 +10,7 @@ namespace PelsaVik.Core.CommonTypes.Hierarchy
 	[Serializable]
 	public class RosterRole : PolyOrderedObject, IAllowSortByProperty<RosterRole>
 	{
-		private const int cNoneBackColor = unchecked((int)0x00FFFFFF);
+		private const int cNoneBackColor = 0x00FFFFFF;
 		private const string cUnassignedRole = "Unassigned to Role";
 		private const string cOffWorkRole = "Off Work";
 		public const int cNoneRoleID = 0;
@@ -60,9 +60,9 @@ namespace PelsaVik.Core.CommonTypes.Hierarchy
 		{
 			if (roleTypes != null)
 			{
-				if (!roleTypes.Exists(r => r.ID == 0))
+				if (!roleTypes.Exists(r => r.ID == cNoneRoleID))
 				{
-					roleTypes.Add(new RosterRole() { Code = cUnassignedRole, IsActive = true, ID = 0, NColor = cNoneBackColor });
+					roleTypes.Add(new RosterRole() { Code = cUnassignedRole, IsActive = true, ID = cNoneRoleID, NColor = cNoneBackColor });
 					// Off Work takes Int32.MaxValue as its ID so it cannot collide with the ID 0
 					// of the unassigned role.
 					roleTypes.Add(new RosterRole() { Code = cOffWorkRole, IsActive = true, ID = cOffWorkRoleID, NColor = cNoneBackColor, Ordering = 1 });

@@ -263,7 +263,6 @@ namespace PelsaVik.Core.CommonTypes.Staffing
             UosFrom = 0;
             UosTo = 0;
             UosPlan = 0;
-            UosPlan = 0;
             ConsolidationSetID = 0;
             IsTarget = false;
             TargetType = 0;

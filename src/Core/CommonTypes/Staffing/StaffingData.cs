@@ -157,38 +157,38 @@ namespace PelsaVik.Core.CommonTypes.Staffing
         {
             // MemberwiseClone copies references only. Each line below decides what is copied more
             // deeply.
-            var status = this.MemberwiseClone() as StaffingData;
+            var clone = this.MemberwiseClone() as StaffingData;
             // Guards the cast result before fields are assigned.
-            if (status.IsNotNull())
+            if (clone.IsNotNull())
             {
                 // Schedules are the only parts copied deeply, through Clone(true), so changes to
                 // them in the copy do not reach the source. A null list stays null.
-                status.UnitScheduleList = this.UnitScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
-                status.StaffScheduleList = this.StaffScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
+                clone.UnitScheduleList = this.UnitScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
+                clone.StaffScheduleList = this.StaffScheduleList?.Select(s => s.Clone<Schedule>(true)).ToList();
                 // The lists from here on point to the same instances as the source. Adding to or
                 // changing them affects both objects.
-                status.DueDateReminder = this.DueDateReminder;
-                status.RosterCodeBankings = this.RosterCodeBankings;
-                status.EssRequests = this.EssRequests;
-                status.FilteredStaffList = this.FilteredStaffList;
-                status.Glines = this.Glines;
-                status.Holidays = this.Holidays;
-                status.OrderedConsolidationSubsets = this.OrderedConsolidationSubsets;
-                status.PayGroups = this.PayGroups;
-                status.StaffAddress = this.StaffAddress;
-                status.StaffHistory = this.StaffHistory;
-                status.StaffMultipleHistory = this.StaffMultipleHistory;
-                status.StaffNotes = this.StaffNotes;
-                status.StaffSkillCode = this.StaffSkillCode;
-                status.UnitComments = this.UnitComments;
-                status.UnitIDs = this.UnitIDs;
-                status.UoSList = this.UoSList;
-                status.PrimaryUoSTargets = this.PrimaryUoSTargets;
-                status.UoSUnitList = this.UoSUnitList;
-                status.AFte = this.AFte;
+                clone.DueDateReminder = this.DueDateReminder;
+                clone.RosterCodeBankings = this.RosterCodeBankings;
+                clone.EssRequests = this.EssRequests;
+                clone.FilteredStaffList = this.FilteredStaffList;
+                clone.Glines = this.Glines;
+                clone.Holidays = this.Holidays;
+                clone.OrderedConsolidationSubsets = this.OrderedConsolidationSubsets;
+                clone.PayGroups = this.PayGroups;
+                clone.StaffAddress = this.StaffAddress;
+                clone.StaffHistory = this.StaffHistory;
+                clone.StaffMultipleHistory = this.StaffMultipleHistory;
+                clone.StaffNotes = this.StaffNotes;
+                clone.StaffSkillCode = this.StaffSkillCode;
+                clone.UnitComments = this.UnitComments;
+                clone.UnitIDs = this.UnitIDs;
+                clone.UoSList = this.UoSList;
+                clone.PrimaryUoSTargets = this.PrimaryUoSTargets;
+                clone.UoSUnitList = this.UoSUnitList;
+                clone.AFte = this.AFte;
             }
 
-            return status;
+            return clone;
         }
     }
 

@@ -101,9 +101,9 @@ namespace PelsaVik.Core.CommonTypes.Staffs {
 		/// <summary>
 		/// Unlike the other setters, null clears both the outcome and OutcomeID.
 		/// </summary>
-		public Education SetOutcome(Outcome outc) {
-			Outcome = outc;
-			OutcomeID = outc?.ID;
+		public Education SetOutcome(Outcome outcome) {
+			Outcome = outcome;
+			OutcomeID = outcome?.ID;
 			return this;
 		}
 

@@ -92,24 +92,24 @@ namespace PelsaVik.Core.CommonTypes.Staffs
         public int ToOrderingInt()
         {
             // EmNumber must not be null here, or ToCharArray throws.
-            char[] attrArray = this.EmNumber.ToCharArray();
+            char[] emNumberChars = this.EmNumber.ToCharArray();
 
             // The leading "1" keeps every digit of the parsed number; primary employments are
             // moved below the rest at the end.
-            System.Text.StringBuilder attrNum = new System.Text.StringBuilder("1", attrArray.Length + 1);
+            System.Text.StringBuilder orderingDigits = new System.Text.StringBuilder("1", emNumberChars.Length + 1);
 
-            for (int i = 0; i < attrArray.Length; i++)
+            for (int i = 0; i < emNumberChars.Length; i++)
             {
                 // Each character adds its decimal character code. "1" adds "49", so primary "1"
                 // becomes "049", which is 49. Non-primary "1" becomes "149", which is 149.
-                attrNum.Append(((int)attrArray[i]).ToString());
+                orderingDigits.Append(((int)emNumberChars[i]).ToString());
             }
 
             // Each character adds two or three digits. From about five characters of EmNumber the
             // string goes past int.MaxValue, and the value is capped there. An empty non-primary
             // EmNumber yields 1; a primary one yields a value at or below 0, before every other.
             int value;
-            if (!int.TryParse(attrNum.ToString(), out value))
+            if (!int.TryParse(orderingDigits.ToString(), out value))
                 value = int.MaxValue;
             return (this.IsPrimary == false) ? value : value - int.MaxValue;
         }
