@@ -198,9 +198,9 @@ namespace PelsaVik.Core.CommonTypes.Common {
         /// Set ScheduleCode ids
         /// </summary>
         /// <param name="ids">Array of integers</param>
-        public void SetScheduleCode(List<int> ids, StaffingFilterSchedCodes sfscStaff) {
+        public void SetScheduleCode(List<int> ids, StaffingFilterSchedCodes sel) {
             _scheduleCodes = ids;
-            StaffingScheduleCodesFilter = sfscStaff;
+            StaffingScheduleCodesFilter = sel;
         }
 
         /// <summary>

@@ -56,7 +56,7 @@ namespace PelsaVik.Core.CommonTypes.Common {
     /// Compares weekly staffing view filters for changes
     /// </summary>
     public class WeeklyStaffingViewFilterChangeComparer : IEqualityComparer<WeeklyStaffingViewFilter> {
-        #region IEqualityComparer<objectType>
+        #region IEqualityComparer<WeeklyStaffingViewFilter>
 
         /// <summary>
         /// Two nulls compare as unequal, which departs from the usual IEqualityComparer rule.
@@ -87,7 +87,7 @@ namespace PelsaVik.Core.CommonTypes.Common {
             return obj == null ? throw new ArgumentNullException(nameof(obj)) : obj.ToString().ToLower().GetHashCode();
         }
 
-        #endregion IEqualityComparer<ObjectProgressReport>
+        #endregion IEqualityComparer<WeeklyStaffingViewFilter>
     }//end...
 
 }

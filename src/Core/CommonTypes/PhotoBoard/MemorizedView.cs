@@ -27,8 +27,8 @@ namespace PelsaVik.Core.CommonTypes.PhotoBoard {
     /// unchanged.
     /// </summary>
     public void ClearDatabaseContext(DatabaseContextIndex databaseContext) {
-      foreach(var MemorizedTrack in _memorizedTracks) {
-        MemorizedTrack.RemoveTrackDatabase(databaseContext);
+      foreach(var memorizedTrack in _memorizedTracks) {
+        memorizedTrack.RemoveTrackDatabase(databaseContext);
       }
       // ToList snapshots the matching rows, so Rows is not being enumerated while RemoveRow runs.
       foreach(var row in SnapshotLayout.Rows.Where(w => w.DatabaseContext == databaseContext).ToList()) {
@@ -41,8 +41,8 @@ namespace PelsaVik.Core.CommonTypes.PhotoBoard {
     /// context.
     /// </summary>
     public bool TrackDatabasesExists(DatabaseContextIndex databaseContext) {
-      foreach(var MemorizedTrack in _memorizedTracks) {
-        if(MemorizedTrack.TrackDBList.Any(a => a.DatabaseContext == databaseContext && !a.IsEmpty)) {
+      foreach(var memorizedTrack in _memorizedTracks) {
+        if(memorizedTrack.TrackDBList.Any(a => a.DatabaseContext == databaseContext && !a.IsEmpty)) {
           return true;
         }
       }

@@ -111,19 +111,19 @@ namespace PelsaVik.Core.CommonTypes.PhotoBoard {
 			}
 		}
 		/// <summary>
-		/// Puts next right after previus, or first when previus is null, and moves later active
+		/// Puts next right after previous, or first when previous is null, and moves later active
 		/// snapshots up. Example: orders 0,1,2,3; moving the one at 3 after the one at 0 gives it
 		/// 1, and the old 1 and 2 become 2 and 3.
 		/// </summary>
-		public void MoveSnapshot(Snapshot previus, Snapshot next) {
+		public void MoveSnapshot(Snapshot previous, Snapshot next) {
 			if(next==null)
 				throw new ArgumentException(nameof(next));
 			if (Snapshots.Contains(next)) {
-				var nextOrderining = previus != null ? previus.Ordering + 1 : 0;
-				next.Ordering = nextOrderining;
+				var nextOrdering = previous != null ? previous.Ordering + 1 : 0;
+				next.Ordering = nextOrdering;
 				next.State = next.State | ObjectState.Modified;
-				foreach (var sn in Snapshots.Where(sn => sn.Ordering >= nextOrderining && sn.ID != next.ID).Where(sn => !sn.State.HasFlag(ObjectState.Deleted)).OrderBy(sn => sn.Ordering).ToList()) {
-					sn.Ordering = ++nextOrderining;
+				foreach (var sn in Snapshots.Where(sn => sn.Ordering >= nextOrdering && sn.ID != next.ID).Where(sn => !sn.State.HasFlag(ObjectState.Deleted)).OrderBy(sn => sn.Ordering).ToList()) {
+					sn.Ordering = ++nextOrdering;
 				}
 			}
 		}

@@ -51,7 +51,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 			{
 				string prefix = "REPORT.";
 
-				if ((int)ReportID != 0)
+				if (ReportID != ReportType.NOTSPECIFIED)
 				{
 					prefix += ReportID.ToString();
 				}
@@ -171,10 +171,10 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
 								// SingleOrDefault throws when f_ord appears twice in one row,
 								// which makes the whole result null. int.Parse throws the same way
 								// on text that is not an integer.
-								XElement filtergroup = pathDetails.SingleOrDefault(n => n.Name.LocalName.Equals("f_ord", StringComparison.OrdinalIgnoreCase));
-								if (filtergroup.IsNotNull())
+								XElement filterOrder = pathDetails.SingleOrDefault(n => n.Name.LocalName.Equals("f_ord", StringComparison.OrdinalIgnoreCase));
+								if (filterOrder.IsNotNull())
 								{
-									lastPathID = int.Parse(filtergroup.Value);
+									lastPathID = int.Parse(filterOrder.Value);
 								}
 
 								// An f_ord of 0 marks a top-level row, the same as a missing

@@ -219,25 +219,25 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                     // SingleOrDefault throws if the same objectID/valueName pair appears twice
                     // under arrays with this name. Because Descendants is used, matching ints may
                     // sit at any depth below the row.
-                    XElement bossPortalParam = ParameterXMLData.Descendants(cNodeArray).
+                    XElement parameterElement = ParameterXMLData.Descendants(cNodeArray).
                                     Where(s => string.Compare(s.Attribute(cAttrName).Value, arrayName, StringComparison.InvariantCultureIgnoreCase) == 0).
                                     Descendants(cNodeRow).Descendants(cNodeInt).Where(row => string.Compare(row.Attribute(cAttrValue).Value, objectID.ToString(), StringComparison.InvariantCultureIgnoreCase) == 0 && row.NextNode != null && row.NextNode.NodeType == XmlNodeType.Element).
                                     Select(row => (XElement)row.NextNode).
                                     Where(s => s.Name == cNodeString && string.Compare(s.Attribute(cAttrValue).Value, valueName, StringComparison.InvariantCultureIgnoreCase) == 0).
                                     SingleOrDefault();
                     //<string value=".NULL."/> <string value="TRUE"/>
-                    if (bossPortalParam != null)
+                    if (parameterElement != null)
                     {
                         // first XElement is XMLElement, second is NodeValue
-                        bossPortalParam = bossPortalParam.NextNode as XElement;
+                        parameterElement = parameterElement.NextNode as XElement;
                     }
                     // The value element must carry at least one attribute. GetElementValue then
                     // reads its "value" attribute.
-                    if (bossPortalParam != null && bossPortalParam.Attributes().Any())
+                    if (parameterElement != null && parameterElement.Attributes().Any())
                     {
                         // This is an ordinal, case-sensitive comparison, so ".null." is passed to
                         // the converter rather than treated as null.
-                        if (string.Compare(bossPortalParam.Attribute(cAttrValue).Value, cNULL) == 0)
+                        if (string.Compare(parameterElement.Attribute(cAttrValue).Value, cNULL) == 0)
                         {
                             ret = defaultValue == null ? default(T) : defaultValue;
                         }
@@ -245,7 +245,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                         {
                             // The delegate gets the trimmed text. For bool, ".T." and ".F." and
                             // integers are first normalised by GetElementValue.
-                            ret = convertDelegate(GetElementValue<T>(bossPortalParam));
+                            ret = convertDelegate(GetElementValue<T>(parameterElement));
                         }
                     }
                 }
@@ -302,20 +302,20 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                                     Descendants(cNodeRow).Descendants(cNodeInt).Where(row => string.Compare(row.Attribute(cAttrValue).Value, objectID.ToString(), StringComparison.InvariantCultureIgnoreCase) == 0);
                 if (arrayPARAMs.Any())
                 {
-                    XElement bossPortalParam = ParameterXMLData.Descendants(cNodeArray).
+                    XElement parameterElement = ParameterXMLData.Descendants(cNodeArray).
                                     Where(s => string.Compare(s.Attribute(cAttrName).Value, arrayName, StringComparison.InvariantCultureIgnoreCase) == 0).
                                     Descendants(cNodeRow).Descendants(cNodeInt).Where(row => string.Compare(row.Attribute(cAttrValue).Value, objectID.ToString(), StringComparison.InvariantCultureIgnoreCase) == 0 && row.NextNode != null && row.NextNode.NodeType == XmlNodeType.Element).
                                     Select(row => (XElement)row.NextNode).
                                     Where(s => s.Name == cNodeString && string.Compare(s.Attribute(cAttrValue).Value, valueName, StringComparison.InvariantCultureIgnoreCase) == 0).
                                     SingleOrDefault();
                     // first XElement is XMLElement, second is NodeValue
-                    if (bossPortalParam != null)
+                    if (parameterElement != null)
                     {
-                        bossPortalParam = bossPortalParam.NextNode as XElement;
+                        parameterElement = parameterElement.NextNode as XElement;
                     }
-                    if (bossPortalParam != null && bossPortalParam.Attributes().Any())
+                    if (parameterElement != null && parameterElement.Attributes().Any())
                     {
-                        string valuesParam = bossPortalParam.Attribute(cAttrValue).Value;
+                        string valuesParam = parameterElement.Attribute(cAttrValue).Value;
                         if (!string.IsNullOrEmpty(valuesParam))
                         {
                             // char.Parse requires the separator constant to be exactly one
@@ -373,7 +373,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
             {
                 // Elements without a name attribute, such as those built by
                 // CreateArrayitemXElement, are skipped.
-                var xNode = ParameterXMLData.Descendants().Where(e => string.Equals((string)e.Attribute(cAttrName), paramName, StringComparison.OrdinalIgnoreCase)).Select(row => row).FirstOrDefault();
+                var xNode = ParameterXMLData.Descendants().Where(e => string.Equals((string)e.Attribute(cAttrName), paramName, StringComparison.OrdinalIgnoreCase)).FirstOrDefault();
                 if (xNode != null)
                 {
                     return convertDelegate(GetElementValue<T>(xNode));
@@ -469,7 +469,7 @@ namespace PelsaVik.Core.CommonTypes.PolySystem
                 var parameters = ParameterXMLData
                     .Descendants(cNodeArray)
                     .Where(s => string.Compare(s.Attribute(cAttrName).Value, arrayName, StringComparison.InvariantCultureIgnoreCase) == 0)
-                    .Select(row => row).FirstOrDefault();
+                    .FirstOrDefault();
 
                 if (parameters != null)
                 {

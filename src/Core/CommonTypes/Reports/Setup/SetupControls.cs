@@ -1,5 +1,4 @@
 using System;
-using reports = PelsaVik.Core.ReportConstants;
 
 namespace PelsaVik.Core.CommonTypes.Reports.Setup
 {

@@ -88,9 +88,10 @@ namespace PelsaVik.Core.CommonTypes.Reports.Setup
         public SDBFieldType SDBFieldValue { get; set; } = SDBFieldType.NotSet;
         public HighlightExceedType HighlightExceed { get; set; }
         /// <summary>
-        /// Set to 65535 when the object is built. Any stored value loaded later replaces it.
+        /// Set to SignOffTimesheetsFilter.cDefaultExceedColor when the object is built. Any stored
+        /// value loaded later replaces it.
         /// </summary>
-        public int? HighlightExceedColor { get; set; } = 65535;
+        public int? HighlightExceedColor { get; set; } = SignOffTimesheetsFilter.cDefaultExceedColor;
         public List<SumFilterRow> SumFilter { get; set; }
         #endregion
 
