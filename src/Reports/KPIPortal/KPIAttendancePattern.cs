@@ -81,7 +81,7 @@ namespace PelsaVik.Reports.KPIPortal
                 }
             }
 
-            return (object) newCopy as T;
+            return newCopy as T;
         }
     }
 
@@ -95,9 +95,8 @@ namespace PelsaVik.Reports.KPIPortal
         public KPIAttendancePatternColumn()
         {
             SelectCodesBy = SelectCodesBy.Consolidation;
-            // The colour defaults to login colour entry 16, so the colour list must have at least
-            // 17 entries.
-            Color = ContextProperty.GetLoginColors()[16];
+            // The colour defaults to the login colour at index ContextProperty.cDefaultColor.
+            Color = ContextProperty.GetLoginColors()[ContextProperty.cDefaultColor];
         }
 
         [DataMember]

@@ -29,7 +29,7 @@ namespace PelsaVik.Reports.KPIPortal
         {
             // Any positive column number is accepted; unlike attendance patterns, there is no
             // upper limit.
-            if (PelsaVik.Core.CommonTypes.Extentions.MonadsExtentions.IsNotNull(col) && col.ColumnNumber > 0)
+            if (col.IsNotNull() && col.ColumnNumber > 0)
             {
                 // Handles a null list after deserialization skips the field initializer.
                 if (_columns == null)
@@ -71,7 +71,7 @@ namespace PelsaVik.Reports.KPIPortal
                 }
             }
 
-            return (object) newCopy as T;
+            return newCopy as T;
         }
     }
 

@@ -88,7 +88,7 @@ namespace PelsaVik.Reports.KPIPortal
                     // New ordering is one past the highest ordering among columns not flagged
                     // Deleted, e.g. live orderings 0, 1, 4 give 5. If every column is Deleted, it
                     // is 1.
-                    order = (this._trendColumns.Where(s => !s.State.HasFlag(PelsaVik.Core.CommonTypes.Base.PolyObject.ObjectState.Deleted))?.Max(s => (int?)s.Ordering) ?? 0) + 1;
+                    order = (this._trendColumns.Where(s => !s.State.HasFlag(PolyObject.ObjectState.Deleted))?.Max(s => (int?)s.Ordering) ?? 0) + 1;
                 }
 
                 // This ordering is provisional; ReorderColumns below renumbers every column by

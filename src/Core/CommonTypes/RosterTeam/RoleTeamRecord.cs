@@ -235,8 +235,7 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
                     {
                         // The stored integer is converted to a Color and then to HTML form for the
                         // background.
-                        var hexB = ColorTranslator.ToHtml(ColorConvert.ConvertToColor(noteColor.Value));
-                        this.noteBackColor = hexB;
+                        this.noteBackColor = ColorTranslator.ToHtml(ColorConvert.ConvertToColor(noteColor.Value));
                         // Text colour is chosen from the background's lightness so it stays
                         // readable: black on light notes, white on dark ones.
                         this.noteFontColor = ColorConvert.IsLightColor(ColorConvert.ConvertToColor(noteColor.Value)) ? Color.Black.Name : Color.White.Name;

@@ -65,16 +65,16 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
             {
                 get
                 {
-                    string hexB = string.Empty;
+                    string htmlColor = string.Empty;
                     if (this.RoleColorInt.HasValue)
                     {
                         // The integer holds red in the low byte, green in the next and blue in the
                         // third, e.g. 255 gives red (255,0,0) and 65280 gives green (0,255,0).
-                        var color1 = Color.FromArgb(this.RoleColorInt.Value % 256, (this.RoleColorInt.Value / 256) % 256, (this.RoleColorInt.Value / 65536) % 256);
-                        hexB = ColorTranslator.ToHtml(color1);
+                        var color = Color.FromArgb(this.RoleColorInt.Value % 256, (this.RoleColorInt.Value / 256) % 256, (this.RoleColorInt.Value / 65536) % 256);
+                        htmlColor = ColorTranslator.ToHtml(color);
                     }
 
-                    return hexB;
+                    return htmlColor;
                 }
             }
 
@@ -105,14 +105,14 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
             {
                 get
                 {
-                    string hexB = string.Empty;
+                    string htmlColor = string.Empty;
                     if (this.NoteColorInt.HasValue)
                     {
-                        var color1 = Color.FromArgb(this.NoteColorInt.Value % 256, (this.NoteColorInt.Value / 256) % 256, (this.NoteColorInt.Value / 65536) % 256);
-                        hexB = ColorTranslator.ToHtml(color1);
+                        var color = Color.FromArgb(this.NoteColorInt.Value % 256, (this.NoteColorInt.Value / 256) % 256, (this.NoteColorInt.Value / 65536) % 256);
+                        htmlColor = ColorTranslator.ToHtml(color);
                     }
 
-                    return hexB;
+                    return htmlColor;
                 }
             }
 

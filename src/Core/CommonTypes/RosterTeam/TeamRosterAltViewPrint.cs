@@ -104,7 +104,7 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
             bool toContinue = false;
             // The report always covers 28 days from BeginPeriod, and the same count is used in
             // FilterWorkEpisodesByRole.
-            int days = 28;
+            int days = Utils.Period.cPeriodLenght;
             // Preparing work episodes per date and staff member
             if (role != null && reportRecords != null)
             {
@@ -216,18 +216,18 @@ namespace PelsaVik.Core.CommonTypes.RosterTeam
             List<WorkEpisode> workEpisodesFiltered;
             // Role ID zero collects unassigned paid episodes, and int.MaxValue collects unassigned
             // unpaid ones, as selected by the WorkPaid codes.
-            if (role.ID == 0)
+            if (role.ID == RosterRole.cNoneRoleID)
             {
                 workEpisodesFiltered = workEpisodes.FindAll(w => w.RosterRoleID == null && (w.WorkPaid == "WP" || w.WorkPaid == "OP" || w.WorkPaid == "IP" || w.WorkPaid == "OI"));
             }
-            else if (role.ID == int.MaxValue)
+            else if (role.ID == RosterRole.cOffWorkRoleID)
             {
                 workEpisodesFiltered = workEpisodes.FindAll(w => w.RosterRoleID == null && (w.WorkPaid == "NP" || w.WorkPaid == "NN"));
                 // Every staff member and day with no episode in any role gets a placeholder SchDay
                 // episode here, so the unpaid role also shows empty days. This compares each of
                 // the 28 days for every staff member against all episodes.
                 var emptyWorkEpisodes = StaffList
-                    .SelectMany(staff => new DateRange(BeginPeriod, 28).DatesList, (staff, date) => new { staff, date })
+                    .SelectMany(staff => new DateRange(BeginPeriod, Utils.Period.cPeriodLenght).DatesList, (staff, date) => new { staff, date })
                     .Where(sd => !workEpisodes.Any(we => we.RostDate == sd.date && we.StaffID == sd.staff.ID))
                     .Select(sd => new WorkEpisode(WorkEpisode.EpisodeTypeEnum.SchDay, sd.staff.ID, 0, sd.date, null, null))
                     .ToList();
